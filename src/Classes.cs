@@ -1,0 +1,62 @@
+using System;
+using System.ServiceModel;
+
+namespace DradeVik
+{
+	public class Globals
+	{
+		static Globals()
+		{
+			_QueryStringParams = new QueryStringParameters();
+		}
+
+		private static QueryStringParameters _QueryStringParams;
+		public static QueryStringParameters QueryStringParams
+		{
+			get { return _QueryStringParams; }
+		}
+	}
+
+	public class QueryStringParameters
+	{
+		private int _RunsheetId = -1;
+		public int RunsheetId { get { return _RunsheetId; } }
+
+		private int _CurrentUserId;
+		public int CurrentUserId
+		{
+			get { return _CurrentUserId; }
+			set { SetCurrentUserId(value, true); }
+		}
+		public void SetCurrentUserId(int currentUserId)
+		{
+			SetCurrentUserId(currentUserId, false);
+		}
+		public void SetCurrentUserId(int currentUserId, bool save)
+		{
+			_CurrentUserId = currentUserId;
+			if (save)
+				Properties.Settings.Default.CurrentUserId = _CurrentUserId;
+		}
+
+		public string _DomainName;
+		public string DomainName { get { return _DomainName; } }
+
+		public void LoadQueryStringParams(System.Collections.Specialized.NameValueCollection qstrings)
+		{
+			if (qstrings == null) qstrings = new System.Collections.Specialized.NameValueCollection();
+
+			SetCurrentUserId(Properties.Settings.Default.CurrentUserId);
+			if (qstrings.Keys.Count > 0)
+			{
+				System.Collections.Specialized.NameValueCollection c = new System.Collections.Specialized.NameValueCollection();
+				c = qstrings;
+
+				foreach (string item in c)
+				{
+					SetCurrentUserId(System.Convert.ToInt32(c.Get("userid")));
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace DradeVik
+{
+    public partial class NotesControl : UserControl
+    {
+    }
+}

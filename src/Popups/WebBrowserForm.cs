@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace DradeVik.Popups   
+{
+    public partial class WebBrowserForm : Form
+    {
+    }
+}

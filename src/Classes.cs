@@ -59,4 +59,26 @@ namespace DradeVik
 			}
 		}
 	}
+
+	/// <summary>
+	/// A user of the distribution system, as listed among the managers.
+	/// </summary>
+	public class RunsheetUser
+	{
+		public RunsheetUser(int userId, string firstName, string lastName)
+		{
+			UserID = userId;
+			FirstName = firstName;
+			LastName = lastName;
+		}
+
+		public int UserID { get; private set; }
+		public string FirstName { get; private set; }
+		public string LastName { get; private set; }
+
+		/// <summary>
+		/// "First Last"; empty for the blank user.
+		/// </summary>
+		public string FullName { get { return string.Format("{0} {1}", FirstName, LastName).Trim(); } }
+	}
 }

@@ -49,6 +49,24 @@ namespace DradeVik.Properties {
             }
         }
         
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("runsheet")]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public string WS_UserAccount {
+            get {
+                return ((string)(this["WS_UserAccount"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("runsheet-pass")]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public string WS_UserPass {
+            get {
+                return ((string)(this["WS_UserPass"]));
+            }
+        }
+        
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("1")]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -6,6 +6,7 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 projects="src/DradeVik.csproj tests/DradeVik.Tests/DradeVik.Tests.csproj"
 for p in stubs/*/*.csproj; do [ -f "$p" ] && projects="$p $projects"; done
+gcc -shared -fPIC -O2 -o stubs/wininet/libwininet.so stubs/wininet/wininet.c
 for p in $projects; do dotnet build "$p" -nologo -v q -clp:ErrorsOnly; done
 [ "${1:-}" = test ] || exit 0
 

@@ -42,6 +42,12 @@ namespace DradeVik
 		public string _DomainName;
 		public string DomainName { get { return _DomainName; } }
 
+		/// <summary>
+		/// The web site's session cookie, sent with the browser window's requests.
+		/// </summary>
+		public string SessionCookieName { get { return "ASP.NET_SessionId"; } }
+		public string SessionCookieValue { get; set; }
+
 		public void LoadQueryStringParams(System.Collections.Specialized.NameValueCollection qstrings)
 		{
 			if (qstrings == null) qstrings = new System.Collections.Specialized.NameValueCollection();
@@ -52,10 +58,9 @@ namespace DradeVik
 				System.Collections.Specialized.NameValueCollection c = new System.Collections.Specialized.NameValueCollection();
 				c = qstrings;
 
-				foreach (string item in c)
-				{
-					SetCurrentUserId(System.Convert.ToInt32(c.Get("userid")));
-				}
+				if (c["rsid"] != null) _RunsheetId = System.Convert.ToInt32(c["rsid"]);
+				if (c["userid"] != null) SetCurrentUserId(System.Convert.ToInt32(c["userid"]));
+				if (c["domain"] != null) _DomainName = c["domain"];
 			}
 		}
 	}

@@ -3,7 +3,7 @@
 # under Mono and Xvfb against the service stand-in, which it starts and stops itself.
 set -eu
 cd "$(dirname "$0")"
-export MONO_IOMAP=all
+export MONO_IOMAP=all LANG=en_AU.UTF-8
 projects="src/DradeVik.csproj tests/DradeVik.Tests/DradeVik.Tests.csproj"
 for p in stubs/*/*.csproj; do [ -f "$p" ] && projects="$p $projects"; done
 gcc -shared -fPIC -O2 -o stubs/wininet/libwininet.so stubs/wininet/wininet.c

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using DradeVik.Libs;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;

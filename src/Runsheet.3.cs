@@ -9,7 +9,6 @@ using DradeVik.Popups;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Utils;
-using DradeVik.Globals;
 using System.IO;
 
 namespace DradeVik
@@ -67,14 +66,15 @@ namespace DradeVik
 
         private void repDateEdit_EditValueChanged(object sender, System.EventArgs e)
         {
-            // Only actual completion and supervision date are posted at once and raise bj; other
+            // Only actual completion and supervision date are posted at once and raise
+            // CompletionDateChanged; other
             // date columns keep their value in the editor until it is posted normally.
             if (gvTerritories.FocusedColumn == colActualCompletion || gvTerritories.FocusedColumn == colSupervisionDate)
             {
                 gvTerritories.PostEditor();
 
-                if (bj != null)
-                    bj(this, EventArgs.Empty);
+                if (CompletionDateChanged != null)
+                    CompletionDateChanged(this, EventArgs.Empty);
             }
         }
 

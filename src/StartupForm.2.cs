@@ -4,7 +4,7 @@ using DevExpress.XtraEditors;
 
 namespace DradeVik
 {
-    public partial class StartupForm : Form
+    public partial class StartupForm : DevExpress.XtraEditors.XtraForm
     {
 		public enum StatupFormResult
 		{

@@ -460,7 +460,7 @@ namespace DradeVik
 		private void barBtnPrintSelectedMaps_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
 			string url = string.Empty;
-			DradeVik.Popups.PrintMapsForm.ShowEx(_RunsheetData, out url);
+			if (!DradeVik.Popups.PrintMapsForm.ShowEx(_RunsheetData, out url)) return;
 			PrintPreview(url);
 		}
 
@@ -631,7 +631,9 @@ namespace DradeVik
 			System.Diagnostics.Process p = new System.Diagnostics.Process();
 			System.Diagnostics.ProcessStartInfo s = new System.Diagnostics.ProcessStartInfo();
 			s.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-			s.FileName = path;
+			// The desktop's opener opens the workbook; Mono cannot start a document itself.
+			s.FileName = "xdg-open";
+			s.Arguments = "\"" + path + "\"";
 			p.StartInfo = s;
 			p.Start();
 		}

@@ -22,11 +22,26 @@ namespace DradeVik.Tests
 		/// <summary>What the next message box is answered with.</summary>
 		public static DialogResult MessageAnswer = DialogResult.OK;
 
-		/// <summary>Runs the test on a thread of its own with a message loop, as the program does.</summary>
+		private static readonly System.Collections.Concurrent.BlockingCollection<Action> Tests = new System.Collections.Concurrent.BlockingCollection<Action>();
+		private static Thread _WindowThread;
+
+		/// <summary>
+		/// Runs the test on the window thread, with a message loop, as the program does. All tests share one
+		/// thread: Mono's WindowsFormsSynchronizationContext posts (BackgroundWorker completions) to the thread
+		/// that made the first control, so a later thread would never see them.
+		/// </summary>
 		public static void Run(Action test)
 		{
 			Exception error = null;
-			var thread = new Thread(() =>
+			lock (Tests)
+				if (_WindowThread == null)
+				{
+					_WindowThread = new Thread(() => { foreach (Action a in Tests.GetConsumingEnumerable()) a(); }) { IsBackground = true };
+					_WindowThread.SetApartmentState(ApartmentState.STA);
+					_WindowThread.Start();
+				}
+			var done = new ManualResetEventSlim();
+			Tests.Add(() =>
 			{
 				var timer = new System.Windows.Forms.Timer { Interval = 100 };
 				timer.Tick += (s, e) => AnswerDialogs();
@@ -35,16 +50,18 @@ namespace DradeVik.Tests
 				catch (Exception ex) { error = ex; }
 				finally
 				{
+					// Takes in the quit that Application.ExitThread (Cancel, Save and Close) leaves, which would
+					// otherwise end the next test's first dialog at once.
+					Application.DoEvents();
 					timer.Dispose();
 					foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
 					Handlers.Clear();
 					Messages.Clear();
 					MessageAnswer = DialogResult.OK;
+					done.Set();
 				}
 			});
-			thread.SetApartmentState(ApartmentState.STA);
-			thread.Start();
-			thread.Join();
+			done.Wait();
 			if (error != null) throw new Exception(error.Message, error);
 		}
 

@@ -67,8 +67,8 @@ namespace DradeVik
         private void repDateEdit_EditValueChanged(object sender, System.EventArgs e)
         {
             // Only actual completion and supervision date are posted at once and raise
-            // CompletionDateChanged; other
-            // date columns keep their value in the editor until it is posted normally.
+            // CompletionDateChanged; other date columns keep their value in the editor until it is
+            // posted normally.
             if (gvTerritories.FocusedColumn == colActualCompletion || gvTerritories.FocusedColumn == colSupervisionDate)
             {
                 gvTerritories.PostEditor();

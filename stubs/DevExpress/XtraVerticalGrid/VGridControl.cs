@@ -216,6 +216,13 @@ namespace DevExpress.XtraVerticalGrid
 		void OnCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
 		{
 			if (e.RowIndex < 0 || e.RowIndex >= shown.Count || e.ColumnIndex < 0 || e.Button != MouseButtons.Left) return;
+			// After the table's own click handling: a button may take the clicked record (and its column) away.
+			BeginInvoke((Action)(() => ClickCell(e)));
+		}
+
+		void ClickCell(DataGridViewCellMouseEventArgs e)
+		{
+			if (e.RowIndex >= shown.Count || e.ColumnIndex >= table.ColumnCount) return;
 			FocusedRecord = e.ColumnIndex;
 			var row = shown[e.RowIndex];
 			var item = row.Properties.RowEdit;

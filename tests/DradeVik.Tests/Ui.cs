@@ -126,6 +126,8 @@ namespace DradeVik.Tests
 				{ "rsid", runsheetId.ToString() }, { "userid", userId.ToString() }, { "domain", "127.0.0.1:5080" }
 			};
 			Globals.QueryStringParams.LoadQueryStringParams(query);
+			// The window reloads the parameters from its own start, where the user is the saved one.
+			Globals.QueryStringParams.CurrentUserId = userId;
 		}
 
 		/// <summary>Opens the main window as the program's start does and waits until the runsheet is loaded.</summary>

@@ -3,6 +3,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.Utils;
@@ -112,6 +113,22 @@ namespace DevExpress.XtraEditors.Repository
 		{
 			ButtonPressed?.Invoke(editor, e);
 			ButtonClick?.Invoke(editor, e);
+		}
+
+		/// <summary>The visible buttons laid from the right of a grid cell, with their rectangles.</summary>
+		internal List<KeyValuePair<EditorButton, System.Drawing.Rectangle>> LayOutButtons(System.Drawing.Rectangle cell)
+		{
+			var result = new List<KeyValuePair<EditorButton, System.Drawing.Rectangle>>();
+			var shown = Buttons.Cast<EditorButton>().Where(b => b.Visible).ToList();
+			bool fill = TextEditStyle == TextEditStyles.HideTextEditor;
+			int x = cell.Right - 1;
+			foreach (var b in Enumerable.Reverse(shown))
+			{
+				int w = fill ? (cell.Width - 1) / shown.Count : b.Width > 0 ? b.Width : 17;
+				x -= w;
+				result.Add(new KeyValuePair<EditorButton, System.Drawing.Rectangle>(b, new System.Drawing.Rectangle(x, cell.Top, w, cell.Height - 1)));
+			}
+			return result;
 		}
 	}
 

@@ -520,17 +520,7 @@ namespace DevExpress.XtraGrid.Views.Base
 			if (!(item is RepositoryItemButtonEdit be) || item is RepositoryItemHyperLinkEdit) return result;
 			bool ownButtons = item.GetType() == typeof(RepositoryItemButtonEdit);
 			if (!ownButtons && OptionsView.ShowButtonMode != ShowButtonModeEnum.ShowAlways) return result;
-			var shown = be.Buttons.Cast<EditorButton>().Where(b => b.Visible).ToList();
-			if (shown.Count == 0) return result;
-			bool fill = be.TextEditStyle == TextEditStyles.HideTextEditor;
-			int x = cell.Right - 1;
-			foreach (var b in Enumerable.Reverse(shown))
-			{
-				int w = fill ? (cell.Width - 1) / shown.Count : b.Width > 0 ? b.Width : 17;
-				x -= w;
-				result.Add(new KeyValuePair<EditorButton, Rectangle>(b, new Rectangle(x, cell.Top, w, cell.Height - 1)));
-			}
-			return result;
+			return be.LayOutButtons(cell);
 		}
 
 		#endregion

@@ -140,18 +140,9 @@ namespace DevExpress.XtraVerticalGrid
 		/// <summary>The buttons a button row draws in a cell.</summary>
 		static List<KeyValuePair<EditorButton, Rectangle>> CellButtons(RepositoryItem item, Rectangle cell)
 		{
-			var result = new List<KeyValuePair<EditorButton, Rectangle>>();
-			if (!(item is RepositoryItemButtonEdit be) || item is RepositoryItemHyperLinkEdit || item is RepositoryItemLookUpEdit || item is RepositoryItemDateEdit) return result;
-			var list = be.Buttons.Cast<EditorButton>().Where(b => b.Visible).ToList();
-			bool fill = be.TextEditStyle == TextEditStyles.HideTextEditor;
-			int x = cell.Right - 1;
-			foreach (var b in Enumerable.Reverse(list))
-			{
-				int w = fill ? (cell.Width - 1) / list.Count : b.Width > 0 ? b.Width : 17;
-				x -= w;
-				result.Add(new KeyValuePair<EditorButton, Rectangle>(b, new Rectangle(x, cell.Top, w, cell.Height - 1)));
-			}
-			return result;
+			if (!(item is RepositoryItemButtonEdit be) || item is RepositoryItemHyperLinkEdit || item is RepositoryItemLookUpEdit || item is RepositoryItemDateEdit)
+				return new List<KeyValuePair<EditorButton, Rectangle>>();
+			return be.LayOutButtons(cell);
 		}
 
 		void OnCellPainting(object sender, DataGridViewCellPaintingEventArgs e)

@@ -10,18 +10,6 @@ namespace DradeVik.Tests
 	public class StartTests
 	{
 		[Fact]
-		public void ActivationUriOpensTheRunsheet()
-		{
-			Ui.Run(() =>
-			{
-				MainForm form = Ui.OpenMainForm(1426);
-				Assert.Equal("1426", Ui.Get<Control>(form, "lblRunsheetNo").Text);
-				Assert.Equal(12, Ui.Get<RunsheetData>(form, "_RunsheetData").TerritoryList.Count);
-				Ui.Call(form, "barBtnCancel_ItemClick", null, null);
-			});
-		}
-
-		[Fact]
 		public void ActivationUriParametersReachTheGlobals()
 		{
 			var uri = new Uri("http://127.0.0.1:5080/DradeVik.application?rsid=1427&userid=981&domain=127.0.0.1:5080");

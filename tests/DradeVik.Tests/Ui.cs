@@ -36,6 +36,9 @@ namespace DradeVik.Tests
 			lock (Tests)
 				if (_WindowThread == null)
 				{
+					// Every window a test opens keeps its runsheet lock with a pool thread that sleeps between
+					// refreshes; the program opens one window, the tests dozens, and Mono adds pool threads slowly.
+					ThreadPool.SetMinThreads(64, 64);
 					_WindowThread = new Thread(() => { foreach (Action a in Tests.GetConsumingEnumerable()) a(); }) { IsBackground = true };
 					_WindowThread.SetApartmentState(ApartmentState.STA);
 					_WindowThread.Start();
@@ -92,7 +95,7 @@ namespace DradeVik.Tests
 		}
 
 		/// <summary>Pumps messages until the condition holds.</summary>
-		public static void WaitFor(Func<bool> condition, int milliseconds = 30000)
+		public static void WaitFor(Func<bool> condition, int milliseconds = 60000)
 		{
 			DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
 			while (!condition())

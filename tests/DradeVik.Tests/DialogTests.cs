@@ -117,11 +117,11 @@ namespace DradeVik.Tests
 			Ui.Run(() =>
 			{
 				MainForm form = Ui.OpenMainForm(1426);
-				Runsheet runsheet = Ui.Get<Runsheet>(form, "ctlRunsheet");
+				Runsheet runsheet = Ui.Sheet(form);
 				runsheet.ShowAgentColumns = false;
 				var layout = new MemoryStream();
 				runsheet.gvTerritories.SaveLayoutToStream(layout);
-				var report = new RunsheetReport(layout, Ui.Get<RunsheetData>(form, "_RunsheetData"));
+				var report = new RunsheetReport(layout, Ui.Data(form));
 				Ui.Call(form, "barBtnCancel_ItemClick", null, null);
 
 				string[] headers = Ui.Get<PageHeaderBand>(report, "PageHeader").Controls.Cast<XRLabel>().Select(l => l.Text).ToArray();

@@ -42,19 +42,12 @@ namespace DradeVik.Tests
 			return data.RunsheetId;
 		}
 
-		private static Runsheet Sheet(MainForm form) { return Ui.Get<Runsheet>(form, "ctlRunsheet"); }
-		private static RunsheetData Data(MainForm form) { return Ui.Get<RunsheetData>(form, "_RunsheetData"); }
 		private static BandedGridView Grid(Runsheet sheet) { return sheet.gvTerritories; }
 		private static T Col<T>(Runsheet sheet, string name) { return Ui.Get<T>(sheet, name); }
 
-		/// <summary>Focuses the territory's cell in the column, as a click on it does.</summary>
 		private static Territory Focus(Runsheet sheet, int territoryId, string column)
 		{
-			BandedGridView gv = Grid(sheet);
-			int handle = Enumerable.Range(0, gv.RowCount).First(h => ((Territory)gv.GetRow(h)).TerritoryId == territoryId);
-			gv.FocusedRowHandle = handle;
-			gv.FocusedColumn = Col<GridColumn>(sheet, column);
-			return (Territory)gv.GetRow(handle);
+			return Ui.Focus(sheet, territoryId, Col<GridColumn>(sheet, column));
 		}
 
 		/// <summary>Opens the focused cell's editor and gives it a value as the user does.</summary>
@@ -90,7 +83,7 @@ namespace DradeVik.Tests
 			Ui.Run(() =>
 			{
 				MainForm form = OpenOwn(102);
-				Runsheet sheet = Sheet(form);
+				Runsheet sheet = Ui.Sheet(form);
 				Ui.OnDialog<AddJobsForm>(f =>
 				{
 					Ui.WaitFor(() => Ui.Get<System.ComponentModel.BindingList<Job>>(f, "_Jobs").Count > 0);
@@ -102,7 +95,7 @@ namespace DradeVik.Tests
 				});
 				Ui.Call(sheet, "btnAddJobs_Click", null, EventArgs.Empty);
 
-				RunsheetData data = Data(form);
+				RunsheetData data = Ui.Data(form);
 				Assert.Equal(new[] { 102, 103 }, data.JobList.Select(j => j.JobNumber).OrderBy(n => n));
 				Assert.Contains(Grid(sheet).Columns.Cast<GridColumn>(), c => c.Name == "VOLUME_COLUMN_JOBID_103");
 				Assert.Equal(12, data.TerritoryList.Count);
@@ -119,9 +112,9 @@ namespace DradeVik.Tests
 			Ui.Run(() =>
 			{
 				MainForm form = Ui.OpenMainForm(-1);
-				Ui.Call(Sheet(form), "btnAddJobs_Click", null, EventArgs.Empty);
+				Ui.Call(Ui.Sheet(form), "btnAddJobs_Click", null, EventArgs.Empty);
 				Assert.Contains(Ui.Messages, m => m.Contains("You must select a District") && m.Contains("You must select a Week Commencing"));
-				Assert.Empty(Data(form).JobList);
+				Assert.Empty(Ui.Data(form).JobList);
 			});
 		}
 
@@ -133,8 +126,8 @@ namespace DradeVik.Tests
 			Ui.Run(() =>
 			{
 				MainForm form = Ui.OpenMainForm(id);
-				Runsheet sheet = Sheet(form);
-				RunsheetData data = Data(form);
+				Runsheet sheet = Ui.Sheet(form);
+				RunsheetData data = Ui.Data(form);
 				sheet.vgdJobs.FocusedRecord = data.JobList.IndexOf(data.JobList.First(j => j.JobNumber == 103));
 				Ui.MessageAnswer = DialogResult.Yes;
 				Ui.Call(sheet, "repBtnRemoveJob_ButtonClick", null, null);
@@ -157,8 +150,8 @@ namespace DradeVik.Tests
 			Ui.Run(() =>
 			{
 				MainForm form = OpenOwn(102);
-				Runsheet sheet = Sheet(form);
-				RunsheetData data = Data(form);
+				Runsheet sheet = Ui.Sheet(form);
+				RunsheetData data = Ui.Data(form);
 				Focus(sheet, 2001, "colDeleteButton");
 				Ui.MessageAnswer = DialogResult.No;
 				Ui.Call(sheet, "repBtnDelete_ButtonClick", null, null);
@@ -179,8 +172,8 @@ namespace DradeVik.Tests
 			Ui.Run(() =>
 			{
 				MainForm form = Ui.OpenMainForm(id);
-				Runsheet sheet = Sheet(form);
-				RunsheetData data = Data(form);
+				Runsheet sheet = Ui.Sheet(form);
+				RunsheetData data = Ui.Data(form);
 				Territory t = Focus(sheet, 2004, "colDistAgent");
 				Edit(sheet, 503);
 				decimal rate;
@@ -243,8 +236,8 @@ namespace DradeVik.Tests
 			Ui.Run(() =>
 			{
 				MainForm form = Ui.OpenMainForm(1426);
-				Runsheet sheet = Sheet(form);
-				Territory paid = Data(form).TerritoryList.First(t => !t.IsEnabled);
+				Runsheet sheet = Ui.Sheet(form);
+				Territory paid = Ui.Data(form).TerritoryList.First(t => !t.IsEnabled);
 				foreach (string column in new[] { "colDistAgent", "colWarehouse", "colStartDate", "colPaymentApproved", "colDatePaymentApproved" })
 				{
 					Focus(sheet, paid.TerritoryId, column);
@@ -263,8 +256,8 @@ namespace DradeVik.Tests
 			Ui.Run(() =>
 			{
 				MainForm form = OpenOwn(102);
-				Runsheet sheet = Sheet(form);
-				var list = Data(form).TerritoryList;
+				Runsheet sheet = Ui.Sheet(form);
+				var list = Ui.Data(form).TerritoryList;
 				Territory t = Focus(sheet, 2002, "colDistAgentContact");
 				Click(sheet, "mnuBtnAccepted");
 				Assert.Equal(1, t.ContactAgentStatus);
@@ -304,7 +297,7 @@ namespace DradeVik.Tests
 			Ui.Run(() =>
 			{
 				MainForm form = OpenOwn(102);
-				Runsheet sheet = Sheet(form);
+				Runsheet sheet = Ui.Sheet(form);
 				Territory t = Focus(sheet, 2002, "colDistAgentContact");
 				var expected = new[] { Tuple.Create(0, Color.Orange, "Contacted"), Tuple.Create(1, Color.Yellow, "Accepted"), Tuple.Create(2, Color.Red, "Declined") };
 				foreach (var x in expected)
@@ -347,8 +340,8 @@ namespace DradeVik.Tests
 			Ui.Run(() =>
 			{
 				MainForm form = OpenOwn(102);
-				Runsheet sheet = Sheet(form);
-				var list = Data(form).TerritoryList;
+				Runsheet sheet = Ui.Sheet(form);
+				var list = Ui.Data(form).TerritoryList;
 				Territory t = list.First(x => x.TerritoryId == 2002);
 
 				DateEdit editor = OpenConfirmation(sheet, 2002, "colStartDate");
@@ -386,10 +379,10 @@ namespace DradeVik.Tests
 			Ui.Run(() =>
 			{
 				MainForm form = OpenOwn(102);
-				Runsheet sheet = Sheet(form);
-				var list = Data(form).TerritoryList;
+				Runsheet sheet = Ui.Sheet(form);
+				var list = Ui.Data(form).TerritoryList;
 				Territory t = Focus(sheet, 2002, "colWarehouse");
-				int warehouse = Convert.ToInt32(Data(form).WarehouseList.Rows[1][0]);
+				int warehouse = Convert.ToInt32(Ui.Data(form).WarehouseList.Rows[1][0]);
 				t.WarehouseId = warehouse;
 				Click(sheet, "barButtonItem2");
 				Assert.All(list, x => Assert.Equal(warehouse, x.WarehouseId));
@@ -416,10 +409,10 @@ namespace DradeVik.Tests
 			Ui.Run(() =>
 			{
 				MainForm form = Ui.OpenMainForm(id);
-				Runsheet sheet = Sheet(form);
+				Runsheet sheet = Ui.Sheet(form);
 				Territory t = Focus(sheet, 2005, "colRateTotal");
 				// The main window's start reads the user from the activation URI, which a test run has not got.
-				Data(form).ActiveUserId = 979;
+				Ui.Data(form).ActiveUserId = 979;
 				decimal before = t.RateTotal.Value;
 				bool approvable = false, refused = false;
 				Action<RateForm2> handle = null;
@@ -466,8 +459,8 @@ namespace DradeVik.Tests
 			Ui.Run(() =>
 			{
 				MainForm form = Ui.OpenMainForm(id, 981);
-				Data(form).ActiveUserId = 981;
-				Focus(Sheet(form), 2001, "colRateTotal");
+				Ui.Data(form).ActiveUserId = 981;
+				Focus(Ui.Sheet(form), 2001, "colRateTotal");
 				bool allowed = true;
 				int looks = 0;
 				Action<RateForm2> handle = null;
@@ -478,7 +471,7 @@ namespace DradeVik.Tests
 					f.DialogResult = DialogResult.Cancel;
 				};
 				Ui.OnDialog(handle);
-				Ui.Call(Sheet(form), "muiOverrideRate_ItemClick", null, null);
+				Ui.Call(Ui.Sheet(form), "muiOverrideRate_ItemClick", null, null);
 				Assert.False(allowed);
 			});
 		}

@@ -29,20 +29,7 @@ namespace DradeVik.Tests
 		[DllImport("wininet.dll", CharSet = CharSet.Auto)]
 		private static extern bool InternetGetCookie(string url, string name, StringBuilder data, ref uint size);
 
-		private static Runsheet Sheet(MainForm form) { return Ui.Get<Runsheet>(form, "ctlRunsheet"); }
-		private static BandedGridView View(MainForm form) { return Sheet(form).gvTerritories; }
-		private static RunsheetData Data(MainForm form) { return Ui.Get<RunsheetData>(form, "_RunsheetData"); }
-
-		/// <summary>Focuses the territory's row and the given column, as a click on that cell does.</summary>
-		private static Territory Focus(MainForm form, int territoryId, GridColumn column)
-		{
-			BandedGridView view = View(form);
-			for (int i = 0; i < view.RowCount; i++)
-				if (((Territory)view.GetRow(i)).TerritoryId == territoryId) view.FocusedRowHandle = i;
-			view.FocusedColumn = column;
-			Application.DoEvents();
-			return (Territory)view.GetRow(view.FocusedRowHandle);
-		}
+		private static BandedGridView View(MainForm form) { return Ui.Sheet(form).gvTerritories; }
 
 		private static GridColumn VolumeColumn(MainForm form, int jobId)
 		{
@@ -88,22 +75,22 @@ namespace DradeVik.Tests
 			Ui.Run(() =>
 			{
 				MainForm form = Ui.OpenMainForm(id);
-				Territory t = Focus(form, 2004, Ui.Get<GridColumn>(Sheet(form), "colComments"));
+				Territory t = Ui.Focus(Ui.Sheet(form), 2004, Ui.Get<GridColumn>(Ui.Sheet(form), "colComments"));
 				Ui.OnDialog<TerritoryCommentForm>(f =>
 				{
 					Ui.Get<RichTextBox>(f, "richEditComments").Text = "Ring twice at no. 9";
 					Ui.Call(f, "btnOK_Click", null, EventArgs.Empty);
 				});
-				Ui.Call(Sheet(form), "muiEditComments_ItemClick", null, null);
+				Ui.Call(Ui.Sheet(form), "muiEditComments_ItemClick", null, null);
 				Assert.Contains("Ring twice at no. 9", t.Comments);
 
 				Rectangle cell = View(form).GetViewInfo().GetGridCellInfo(View(form).FocusedRowHandle, View(form).FocusedColumn).Bounds;
-				Ui.Call(Sheet(form), "gvTerritories_MouseDown", View(form), new DXMouseEventArgs(MouseButtons.Left, 1, cell.X + 4, cell.Y + 4, 0));
+				Ui.Call(Ui.Sheet(form), "gvTerritories_MouseDown", View(form), new DXMouseEventArgs(MouseButtons.Left, 1, cell.X + 4, cell.Y + 4, 0));
 				FieldInfo popup = typeof(TerritoryCommentForm).GetField("_Popup", Any);
 				var shown = (TerritoryCommentForm)popup.GetValue(null);
 				Assert.True(shown != null && shown.Visible);
 				Assert.Contains("Ring twice", Ui.Get<RichTextBox>(shown, "richEditComments").Text);
-				Ui.Call(Sheet(form), "gvTerritories_MouseUp", View(form), new DXMouseEventArgs(MouseButtons.Left, 1, cell.X + 4, cell.Y + 4, 0));
+				Ui.Call(Ui.Sheet(form), "gvTerritories_MouseUp", View(form), new DXMouseEventArgs(MouseButtons.Left, 1, cell.X + 4, cell.Y + 4, 0));
 				Assert.Null(popup.GetValue(null));
 
 				Ui.Call(form, "barBtnSave_ItemClick", null, null);
@@ -119,7 +106,7 @@ namespace DradeVik.Tests
 			Ui.Run(() =>
 			{
 				MainForm form = Ui.OpenMainForm(id);
-				Territory t = Focus(form, 2001, VolumeColumn(form, 101));
+				Territory t = Ui.Focus(Ui.Sheet(form), 2001, VolumeColumn(form, 101));
 				Assert.False(t.HasSpecialInstructions(101));
 				Ui.OnDialog<TerritorySpecInstForm>(f =>
 				{
@@ -128,10 +115,10 @@ namespace DradeVik.Tests
 					Ui.Get<Control>(f, "mmoCustomInstruction").Text = "Leave at side door";
 					Ui.Call(f, "btnOK_Click", null, EventArgs.Empty);
 				});
-				Ui.Call(Sheet(form), "muiSpecialInst_ItemClick", null, null);
+				Ui.Call(Ui.Sheet(form), "muiSpecialInst_ItemClick", null, null);
 				Assert.True(t.HasSpecialInstructions(101));
 
-				DataTable saved = Data(form).GetSpecialInstructions(2001, 101).Tables["TerritorySpecialInstructionTable"];
+				DataTable saved = Ui.Data(form).GetSpecialInstructions(2001, 101).Tables["TerritorySpecialInstructionTable"];
 				Assert.Contains(saved.Rows.Cast<DataRow>(), r => Convert.ToInt32(r["TerritorySpecialInstructionID"]) > 0 && Convert.ToInt32(r["Include"]) == 1);
 				Assert.Contains(saved.Rows.Cast<DataRow>(), r => Convert.ToInt32(r["TerritorySpecialInstructionID"]) == -1 && (string)r["ResTitle"] == "Leave at side door");
 				Close(form);
@@ -145,8 +132,8 @@ namespace DradeVik.Tests
 			Ui.Run(() =>
 			{
 				MainForm form = Ui.OpenMainForm(1426);
-				Territory t = Focus(form, 2002, VolumeColumn(form, 102));
-				string url = PageOf(() => Ui.Call(Sheet(form), "muiVolumeBreakdown_ItemClick", null, null));
+				Territory t = Ui.Focus(Ui.Sheet(form), 2002, VolumeColumn(form, 102));
+				string url = PageOf(() => Ui.Call(Ui.Sheet(form), "muiVolumeBreakdown_ItemClick", null, null));
 				Assert.Equal("http://127.0.0.1:5080/Runsheets/TerritoryVolBreakDown.aspx?TID=2002&JID=102&winapp=1", url);
 				Assert.Contains(string.Format("job 102 (City Realty) volume {0}", t.GetVolume(102)), Fetch(url));
 				Close(form);
@@ -160,14 +147,14 @@ namespace DradeVik.Tests
 			Ui.Run(() =>
 			{
 				MainForm form = Ui.OpenMainForm(id);
-				Runsheet sheet = Sheet(form);
+				Runsheet sheet = Ui.Sheet(form);
 				Func<string, string> click = band => PageOf(() =>
 				{
 					Point p = BandHeader(View(form), Ui.Get<GridBand>(sheet, band));
 					Ui.Call(sheet, "gvTerritories_Click", View(form), new DXMouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
 				});
 
-				string agents = string.Join(",", Data(form).TerritoryList.Where(t => t.DistributionAgentId != null).Select(t => t.DistributionAgentId).Distinct());
+				string agents = string.Join(",", Ui.Data(form).TerritoryList.Where(t => t.DistributionAgentId != null).Select(t => t.DistributionAgentId).Distinct());
 				string url = click("bandAgent");
 				Assert.StartsWith(string.Format("http://127.0.0.1:5080/Runsheets/VolumeAllocations.aspx?type=0&RSID={0}&Week=04/03/2024&AIDs=", id), url);
 				Assert.Equal(agents.Split(',').OrderBy(s => s), url.Split(new[] { "AIDs=" }, 2, StringSplitOptions.None)[1].Replace("&winapp=1", "").Split(',').OrderBy(s => s));
@@ -192,17 +179,17 @@ namespace DradeVik.Tests
 			Ui.Run(() =>
 			{
 				MainForm form = Ui.OpenMainForm(1426);
-				var jobs = Sheet(form).vgdJobs;
+				var jobs = Ui.Sheet(form).vgdJobs;
 				jobs.FocusedRecord = 0;
 				Job job = (Job)jobs.GetRecordObject(0);
 				var args = new DevExpress.XtraEditors.Controls.OpenLinkEventArgs(job.Client);
 
-				string url = PageOf(() => Ui.Call(Sheet(form), "repLnkClient_OpenLink", null, args));
+				string url = PageOf(() => Ui.Call(Ui.Sheet(form), "repLnkClient_OpenLink", null, args));
 				Assert.Equal(string.Format("http://127.0.0.1:5080/Jobs/AddJob.aspx?ID={0}&pop=2&winapp=1", job.JobNumber), url);
 				Assert.True(args.Handled);
 				Assert.Contains("<h2>Job " + job.JobNumber + "</h2>", Fetch(url));
 
-				url = PageOf(() => Ui.Call(Sheet(form), "repLnkVolume_OpenLink", null, new DevExpress.XtraEditors.Controls.OpenLinkEventArgs(null)));
+				url = PageOf(() => Ui.Call(Ui.Sheet(form), "repLnkVolume_OpenLink", null, new DevExpress.XtraEditors.Controls.OpenLinkEventArgs(null)));
 				Assert.Equal(string.Format("http://127.0.0.1:5080/Jobs/Quote.aspx?ID={0}&JID={1}&winapp=1", job.QuotationID, job.JobNumber), url);
 				Assert.Contains("quotation " + job.QuotationID, Fetch(url));
 				Close(form);
@@ -215,8 +202,8 @@ namespace DradeVik.Tests
 			Ui.Run(() =>
 			{
 				MainForm form = Ui.OpenMainForm(1426);
-				Territory t = Focus(form, 2003, Ui.Get<GridColumn>(Sheet(form), "colSupervisor"));
-				string url = PageOf(() => Ui.Call(Sheet(form), "repBtnEditResult_ButtonClick", null, null));
+				Territory t = Ui.Focus(Ui.Sheet(form), 2003, Ui.Get<GridColumn>(Ui.Sheet(form), "colSupervisor"));
+				string url = PageOf(() => Ui.Call(Ui.Sheet(form), "repBtnEditResult_ButtonClick", null, null));
 				Assert.Equal(string.Format("http://127.0.0.1:5080/Runsheets/SupervisorReport.aspx?ID=1426&RunSheetTerritoryID={0}&SupervisorID={1}&pop=1&winapp=1", t.RunSheetTerritoryID, t.SupervisorId), url);
 				Assert.Contains("<td>" + t.SupervisorRatingEx + "</td>", Fetch(url));
 				Close(form);
@@ -230,11 +217,11 @@ namespace DradeVik.Tests
 			Ui.Run(() =>
 			{
 				MainForm form = Ui.OpenMainForm(id);
-				Territory named = Data(form).TerritoryList.First(t => t.TerritoryId == 2003);
+				Territory named = Ui.Data(form).TerritoryList.First(t => t.TerritoryId == 2003);
 				named.Comments = "<p>printed</p>";
 				string url = PageOf(() => Ui.Call(form, "barBtnPrintAllMaps_ItemClick", null, null));
 				Assert.Equal(string.Format("http://127.0.0.1:5080/Runsheets/RunsheetReports/TerritoryMapsWithInstruction.aspx?fromrs=1&rsid={0}&winapp=1", id), url);
-				Assert.Equal(Data(form).TerritoryList.Count, Fetch(url).Split(new[] { "<h3>Map of" }, StringSplitOptions.None).Length - 1);
+				Assert.Equal(Ui.Data(form).TerritoryList.Count, Fetch(url).Split(new[] { "<h3>Map of" }, StringSplitOptions.None).Length - 1);
 				Assert.Equal("<p>printed</p>", ServiceTests.Open(id).TerritoryList.First(t => t.TerritoryId == 2003).Comments);
 
 				foreach (var item in new[] { "SupervisorMaps:SupervisorMap:Map of PAR03 Westmead", "DeliveryManifest:DeliveryManifest:Runsheet " + id, "PickupManifest:PickupManifest:Runsheet " + id })
@@ -299,7 +286,7 @@ namespace DradeVik.Tests
 					Assert.Equal("1426", sheet.Cells["B3"].Value);
 					Assert.Equal("Parramatta", sheet.Cells["B8"].Value);
 					Assert.Equal("Client", sheet.Cells["C3"].Value);
-					var jobs = Sheet(form).vgdJobs;
+					var jobs = Ui.Sheet(form).vgdJobs;
 					Assert.Equal(((Job)jobs.GetRecordObject(0)).Client, Convert.ToString(sheet.Cells["F3"].Value));
 					Assert.Equal(((Job)jobs.GetRecordObject(2)).JobNumber, Convert.ToInt32(sheet.Cells["H4"].Value));
 
@@ -351,13 +338,13 @@ namespace DradeVik.Tests
 			Ui.Run(() =>
 			{
 				MainForm form = Ui.OpenMainForm(id);
-				Assert.Equal(8, Data(form).TerritoryList.Count);
-				Data(form).TerritoryList.First(t => t.TerritoryId == 2005).ActualComplDate = new DateTime(2024, 3, 7);
-				RunsheetData before = Data(form);
+				Assert.Equal(8, Ui.Data(form).TerritoryList.Count);
+				Ui.Data(form).TerritoryList.First(t => t.TerritoryId == 2005).ActualComplDate = new DateTime(2024, 3, 7);
+				RunsheetData before = Ui.Data(form);
 				Ui.Call(form, "btnCarryForward_ItemClick", null, null);
 				Assert.Contains("Undistributed remainder has been carried forward", Ui.Messages);
-				Ui.WaitFor(() => Data(form) != before && !Ui.Get<Control>(form, "pnlLoading").Visible);
-				Assert.Equal(new[] { 2005 }, Data(form).TerritoryList.Select(t => t.TerritoryId));
+				Ui.WaitForLoad(form, before);
+				Assert.Equal(new[] { 2005 }, Ui.Data(form).TerritoryList.Select(t => t.TerritoryId));
 				Assert.Equal(1, View(form).RowCount);
 				Close(form);
 			});
@@ -382,8 +369,8 @@ namespace DradeVik.Tests
 						if (InternetGetCookie(Ui.Get<string>(f, "_Url"), null, data, ref size)) cookie = data.ToString();
 						f.DialogResult = DialogResult.Cancel;
 					});
-					Sheet(form).vgdJobs.FocusedRecord = 0;
-					Ui.Call(Sheet(form), "repLnkClient_OpenLink", null, new DevExpress.XtraEditors.Controls.OpenLinkEventArgs(null));
+					Ui.Sheet(form).vgdJobs.FocusedRecord = 0;
+					Ui.Call(Ui.Sheet(form), "repLnkClient_OpenLink", null, new DevExpress.XtraEditors.Controls.OpenLinkEventArgs(null));
 					Assert.Contains("ASP.NET_SessionId=" + value, cookie);
 
 					Ui.Call(new SessionMaintainer(), "KeepAlive", (object)null);

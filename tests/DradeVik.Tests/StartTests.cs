@@ -22,7 +22,7 @@ namespace DradeVik.Tests
 			{
 				MainForm form = Ui.OpenMainForm(-1);
 				Assert.Equal("New Runsheet", Ui.Get<Control>(form, "lblRunsheetNo").Text);
-				Assert.Equal(-1, Ui.Get<RunsheetData>(form, "_RunsheetData").RunsheetId);
+				Assert.Equal(-1, Ui.Data(form).RunsheetId);
 				Ui.Call(form, "barBtnCancel_ItemClick", null, null);
 			});
 			Ui.Run(() =>
@@ -31,7 +31,7 @@ namespace DradeVik.Tests
 				Ui.Activate(0, 979);
 				var form = new MainForm();
 				form.Show();
-				Ui.WaitFor(() => Ui.Get<RunsheetData>(form, "_RunsheetData") != null && !Ui.Get<Control>(form, "pnlLoading").Visible);
+				Ui.WaitForLoad(form);
 				Assert.Equal("New Runsheet", form.Text);
 			});
 		}
@@ -82,7 +82,7 @@ namespace DradeVik.Tests
 				Assert.Equal("Parramatta", Ui.Get<LookUpEdit>(form, "cboDistrict").Text);
 				Assert.Equal(new DateTime(2024, 3, 4), Ui.Get<DateEdit>(form, "dteWeekCommencing").DateTime);
 				Assert.NotEqual(string.Empty, Ui.Get<LookUpEdit>(form, "cboStatus").Text);
-				Runsheet runsheet = Ui.Get<Runsheet>(form, "ctlRunsheet");
+				Runsheet runsheet = Ui.Sheet(form);
 				Assert.Equal(3, runsheet.vgdJobs.RecordCount);
 				Assert.Equal(12, runsheet.gvTerritories.RowCount);
 				Assert.EndsWith("% completed", Ui.Get<Control>(form, "lblDistCompl").Text);
@@ -106,7 +106,7 @@ namespace DradeVik.Tests
 			Ui.Get<LookUpEdit>(form, "cboStatus").EditValue = 1;
 			Ui.Messages.Clear();
 			Ui.Call(form, "barBtnSave_ItemClick", null, null);
-			int id = Ui.Get<RunsheetData>(form, "_RunsheetData").RunsheetId;
+			int id = Ui.Data(form).RunsheetId;
 			Assert.Equal("New Runsheet created.  Runsheet number " + id, Ui.Messages.Single());
 			return id;
 		}
@@ -124,7 +124,7 @@ namespace DradeVik.Tests
 				Ui.Get<LookUpEdit>(form, "cboRegion").EditValue = 11;
 				Assert.Equal(new[] { 102 }, ids("cboDistrict", "DistrictID"));
 				Ui.Get<LookUpEdit>(form, "cboDistrict").EditValue = 102;
-				RunsheetData data = Ui.Get<RunsheetData>(form, "_RunsheetData");
+				RunsheetData data = Ui.Data(form);
 				Assert.Contains(data.DistAgentList.Rows.Cast<DataRow>(), r => Convert.ToString(r["UserID"]) == "511");
 				Assert.Contains(data.WarehouseList.Rows.Cast<DataRow>(), r => Convert.ToString(r["WarehouseID"]) == "3");
 
@@ -202,7 +202,7 @@ namespace DradeVik.Tests
 			Ui.Run(() =>
 			{
 				MainForm form = Ui.OpenMainForm(1426);
-				Runsheet runsheet = Ui.Get<Runsheet>(form, "ctlRunsheet");
+				Runsheet runsheet = Ui.Sheet(form);
 				foreach (string name in new[] { "Agent", "Stock", "Supervision", "Payment" })
 				{
 					var button = Ui.Get<CheckButton>(form, "chkbShow" + (name == "Agent" ? "Agents" : name));
@@ -225,15 +225,15 @@ namespace DradeVik.Tests
 			Ui.Run(() =>
 			{
 				MainForm form = Ui.OpenMainForm(1426);
-				RunsheetData before = Ui.Get<RunsheetData>(form, "_RunsheetData");
-				Runsheet runsheet = Ui.Get<Runsheet>(form, "ctlRunsheet");
+				RunsheetData before = Ui.Data(form);
+				Runsheet runsheet = Ui.Sheet(form);
 				Ui.MessageAnswer = DialogResult.No;
 				Ui.Call(runsheet, "btnRefresh_Click", null, EventArgs.Empty);
-				Assert.Same(before, Ui.Get<RunsheetData>(form, "_RunsheetData"));
+				Assert.Same(before, Ui.Data(form));
 
 				Ui.MessageAnswer = DialogResult.Yes;
 				Ui.Call(runsheet, "btnRefresh_Click", null, EventArgs.Empty);
-				Ui.WaitFor(() => Ui.Get<RunsheetData>(form, "_RunsheetData") != before && !Ui.Get<Control>(form, "pnlLoading").Visible);
+				Ui.WaitForLoad(form, before);
 				Assert.StartsWith("Refreshing the Runsheet will overwrite any unsaved changes.", Ui.Messages[0]);
 				Assert.Equal(12, runsheet.gvTerritories.RowCount);
 				Assert.Equal(3, runsheet.vgdJobs.RecordCount);
@@ -251,7 +251,7 @@ namespace DradeVik.Tests
 				int id = CreateRunsheet(form, new DateTime(2024, 3, 25));
 				int count;
 				string alerts;
-				Ui.Get<RunsheetData>(form, "_RunsheetData").GetAlerts(out count, out alerts);
+				Ui.Data(form).GetAlerts(out count, out alerts);
 				Assert.Equal(count == 0 ? "Alerts" : string.Format("Alerts ({0})", count), Ui.Get<Control>(form, "dpnlAlerts").Text);
 
 				Ui.Get<NotesControl>(form, "ctlNotes").Html = "<p>Call <b>Beresfield</b> first.</p>";
@@ -265,7 +265,7 @@ namespace DradeVik.Tests
 				Ui.Call(form, "barBtnCancel_ItemClick", null, null);
 
 				form = Ui.OpenMainForm(1426);
-				Ui.Get<RunsheetData>(form, "_RunsheetData").GetAlerts(out count, out alerts);
+				Ui.Data(form).GetAlerts(out count, out alerts);
 				Assert.True(count > 0);
 				Assert.Equal(string.Format("Alerts ({0})", count), Ui.Get<Control>(form, "dpnlAlerts").Text);
 				Assert.NotEqual(string.Empty, Ui.Get<Control>(form, "mmoAlerts").Text);

@@ -133,13 +133,33 @@ namespace DradeVik.Tests
 			Globals.QueryStringParams.CurrentUserId = userId;
 		}
 
+		public static Runsheet Sheet(MainForm form) { return Get<Runsheet>(form, "ctlRunsheet"); }
+		public static RunsheetData Data(MainForm form) { return Get<RunsheetData>(form, "_RunsheetData"); }
+
+		/// <summary>Waits until the window has loaded a runsheet other than the one it held before.</summary>
+		public static void WaitForLoad(MainForm form, RunsheetData before = null)
+		{
+			WaitFor(() => Data(form) != before && !Get<Control>(form, "pnlLoading").Visible);
+		}
+
+		/// <summary>Focuses the territory's row and the given column, as a click on that cell does.</summary>
+		public static Territory Focus(Runsheet sheet, int territoryId, DevExpress.XtraGrid.Columns.GridColumn column)
+		{
+			var view = sheet.gvTerritories;
+			for (int i = 0; i < view.RowCount; i++)
+				if (((Territory)view.GetRow(i)).TerritoryId == territoryId) view.FocusedRowHandle = i;
+			view.FocusedColumn = column;
+			Application.DoEvents();
+			return (Territory)view.GetRow(view.FocusedRowHandle);
+		}
+
 		/// <summary>Opens the main window as the program's start does and waits until the runsheet is loaded.</summary>
 		public static MainForm OpenMainForm(int runsheetId, int userId = 979)
 		{
 			Activate(runsheetId, userId);
 			var form = new MainForm();
 			form.Show();
-			WaitFor(() => Get<RunsheetData>(form, "_RunsheetData") != null && !Get<Control>(form, "pnlLoading").Visible);
+			WaitForLoad(form);
 			return form;
 		}
 	}

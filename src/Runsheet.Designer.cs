@@ -327,6 +327,7 @@ namespace DradeVik
             // colClient
             // 
             this.colClient.Caption = "Client";
+            this.colClient.FieldName = "Client";
             this.colClient.Name = "colClient";
             this.colClient.OptionsColumn.AllowEdit = false;
             this.colClient.OptionsColumn.AllowFocus = false;

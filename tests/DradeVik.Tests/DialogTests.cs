@@ -125,10 +125,9 @@ namespace DradeVik.Tests
 				Ui.Call(form, "barBtnCancel_ItemClick", null, null);
 
 				string[] headers = Ui.Get<PageHeaderBand>(report, "PageHeader").Controls.Cast<XRLabel>().Select(l => l.Text).ToArray();
-				Assert.Equal(new[] { "Job Number", "Territory Name", "Territory Code", "Dwellings", "A4 8pp catalogue" }, headers.Take(5));
+				Assert.Equal(new[] { "Job Number", "Client", "Territory Name", "Territory Code", "Dwellings", "A4 8pp catalogue" }, headers.Take(6));
 				Assert.True(Array.IndexOf(headers, "Warehouse") > Array.IndexOf(headers, "Dwellings"));
 				Assert.DoesNotContain("Rate Total", headers);
-				Assert.DoesNotContain("Client", headers);
 				Assert.Equal(12, ((System.Data.DataTable)report.DataSource).Rows.Count);
 				Assert.Equal("Runsheet 1426", Ui.Get<XRLabel>(report, "lblTitle").Text);
 			});

@@ -292,11 +292,15 @@ namespace DradeVik.Tests
 
 					var shown = view.Columns.Cast<GridColumn>().Where(c => c.Caption.Trim() != string.Empty).ToList();
 					int name = shown.FindIndex(c => c.Name == "colTerritoryName"), volume = shown.FindIndex(c => Convert.ToString(c.Tag) == "VOLUME_COLUMN_JOBID_101");
+					int client = shown.FindIndex(c => c.Name == "colClient");
 					Assert.Equal("Territory Name", sheet.Cells[19, 3 + name].Value);
+					// Parramatta North, the first row, is a territory of job 101 first.
+					Assert.Equal("Harbour Foods", view.GetRowCellDisplayText(view.GetRowHandle(0), shown[client]));
 					for (int j = 0; j < view.RowCount; j++)
 					{
 						var t = (Territory)view.GetRow(view.GetRowHandle(j));
 						Assert.Equal(t.TerritoryName, sheet.Cells[20 + j, 3 + name].Value);
+						Assert.Equal(t.Client, sheet.Cells[20 + j, 3 + client].Value);
 						Assert.Equal(t.GetVolume(101) == 0 ? null : (object)t.GetVolume(101), sheet.Cells[20 + j, 3 + volume].Value == null ? null : (object)Convert.ToInt32(sheet.Cells[20 + j, 3 + volume].Value));
 					}
 					string letter = (string)Ui.Call(form, "ExcelHelperColumnAlpha", 3 + volume);

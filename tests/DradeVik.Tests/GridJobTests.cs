@@ -189,8 +189,14 @@ namespace DradeVik.Tests
 				Edit(sheet, warehouse);
 				Focus(sheet, 2004, "colMaterialReceived");
 				Edit(sheet, 1);
+				// A date typed into the cell and Enter, which Mono's message loop offers as a dialog key first.
 				Focus(sheet, 2004, "colStartDate");
-				Edit(sheet, Week.AddDays(1));
+				Grid(sheet).ShowEditor();
+				TextBox box = Ui.Get<TextBox>(Ui.Get<BaseEdit>(Grid(sheet), "editor"), "Box");
+				box.Text = Week.AddDays(1).ToString("d");
+				Message enter = Message.Create(box.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+				if (box.PreProcessControlMessage(ref enter) != PreProcessControlState.MessageProcessed) Ui.Call(box, "WndProc", enter);
+				Assert.Equal(Week.AddDays(1), t.StartDate);
 				Focus(sheet, 2004, "colDelayReason");
 				int reason = FirstId(data.DelayReasonList);
 				Edit(sheet, reason);

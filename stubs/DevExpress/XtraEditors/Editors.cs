@@ -133,6 +133,17 @@ namespace DevExpress.XtraEditors
 		protected override void OnEnter(EventArgs e) { base.OnEnter(e); properties.RaiseEnter(this); }
 		protected override void OnLeave(EventArgs e) { DoValidate(); base.OnLeave(e); properties.RaiseLeave(this); }
 		protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Inner?.Focus(); }
+
+		/// <summary>
+		/// Enter in a grid's in-place editor goes to the editor's KeyDown, by which the grid posts the value. A text
+		/// box does not take Enter as its own key, and the grid around it would take it as a dialog key first.
+		/// </summary>
+		protected override bool ProcessDialogKey(Keys keyData)
+		{
+			if (keyData != Keys.Enter || !(Parent is DataGridView)) return base.ProcessDialogKey(keyData);
+			OnKeyDown(new KeyEventArgs(keyData));
+			return true;
+		}
 	}
 
 	/// <summary>A text box editor; a numeric mask keeps digits only.</summary>

@@ -160,7 +160,7 @@ namespace DradeVik
 
 		private void Runsheet_Load(object sender, EventArgs e)
 		{
-			
+			AlignJobList();
 		}
 
 		#region Methods

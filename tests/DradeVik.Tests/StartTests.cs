@@ -1,8 +1,10 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
 using Xunit;
 
 namespace DradeVik.Tests
@@ -227,6 +229,21 @@ namespace DradeVik.Tests
 				MainForm form = Ui.OpenMainForm(1426);
 				RunsheetData before = Ui.Data(form);
 				Runsheet runsheet = Ui.Sheet(form);
+				// The first job's column of the jobs grid stands above job 101's volume column, the first.
+				Action aligned = () =>
+				{
+					var volume = runsheet.gvTerritories.Columns.Cast<GridColumn>().First(c => Convert.ToString(c.Tag) == "VOLUME_COLUMN_JOBID_101");
+					Point cell = runsheet.gvTerritories.GetViewInfo().GetGridCellInfo(0, volume).Bounds.Location;
+					Assert.InRange(runsheet.vgdJobs.PointToScreen(Point.Empty).X - runsheet.gvTerritories.GridControl.PointToScreen(cell).X, 0, 4);
+				};
+				aligned();
+				DataGridView table = Ui.Get<DataGridView>(runsheet.gvTerritories.GridControl, "Table");
+				// The user scrolls a column or two to the right, then to the far right.
+				table.CurrentCell = table[table.DisplayedColumnCount(false), 0];
+				Application.DoEvents();
+				aligned();
+				table.CurrentCell = table[table.ColumnCount - 1, 0];
+				Application.DoEvents();
 				Ui.MessageAnswer = DialogResult.No;
 				Ui.Call(runsheet, "btnRefresh_Click", null, EventArgs.Empty);
 				Assert.Same(before, Ui.Data(form));
@@ -234,9 +251,10 @@ namespace DradeVik.Tests
 				Ui.MessageAnswer = DialogResult.Yes;
 				Ui.Call(runsheet, "btnRefresh_Click", null, EventArgs.Empty);
 				Ui.WaitForLoad(form, before);
-				Assert.StartsWith("Refreshing the Runsheet will overwrite any unsaved changes.", Ui.Messages[0]);
+				Assert.Contains(Ui.Messages, m => m.StartsWith("Refreshing the Runsheet will overwrite any unsaved changes."));
 				Assert.Equal(12, runsheet.gvTerritories.RowCount);
 				Assert.Equal(3, runsheet.vgdJobs.RecordCount);
+				aligned();
 				Ui.MessageAnswer = DialogResult.OK;
 				Ui.Call(form, "barBtnCancel_ItemClick", null, null);
 			});

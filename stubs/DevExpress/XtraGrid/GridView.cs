@@ -383,9 +383,12 @@ namespace DevExpress.XtraGrid.Views.Base
 			SyncRowCount();
 			t.ResumeLayout();
 			try { t.HorizontalScrollingOffset = left; } catch (ArgumentOutOfRangeException) { }
-			shownLeft = t.HorizontalScrollingOffset;
+			// The columns may stand elsewhere than before, as fewer or narrower ones leave less to scroll.
+			bool moved = LeftCoord != shownLeft;
+			shownLeft = LeftCoord;
 			building = false;
 			GridControl.Footer.Invalidate();
+			if (moved) LeftCoordChanged?.Invoke(this, EventArgs.Empty);
 		}
 
 		void SyncRowCount()
@@ -422,8 +425,26 @@ namespace DevExpress.XtraGrid.Views.Base
 		/// <summary>The part of a shown column in sight (columns scroll together; fixed bands are not frozen).</summary>
 		protected internal Rectangle ColumnSpan(int tableIndex) => Table.GetColumnDisplayRectangle(tableIndex, true);
 
-		/// <summary>How far the columns are scrolled to the left, in pixels.</summary>
-		public int LeftCoord => Table?.HorizontalScrollingOffset ?? 0;
+		/// <summary>
+		/// How far the columns are scrolled to the left, in pixels: the width of the columns before the first one in
+		/// sight, less where that one starts. Mono scrolls a whole column at a time, so HorizontalScrollingOffset
+		/// (the scroll bar's value) is not where the columns stand.
+		/// </summary>
+		public int LeftCoord
+		{
+			get
+			{
+				int before = 0;
+				if (Table != null)
+					foreach (DataGridViewColumn dc in Table.Columns)
+					{
+						var r = Table.GetColumnDisplayRectangle(dc.Index, false);
+						if (r.Width > 0) return before - r.X;
+						before += dc.Width;
+					}
+				return 0;
+			}
+		}
 
 		public bool CanScrollMinorRow => Table != null && Table.DisplayedRowCount(false) < rows.Count;
 
@@ -559,8 +580,8 @@ namespace DevExpress.XtraGrid.Views.Base
 			{
 				if (building || e.OldValue == e.NewValue) return;
 				CloseEditor();
-				if (e.ScrollOrientation != ScrollOrientation.HorizontalScroll || t.HorizontalScrollingOffset == shownLeft) return;
-				shownLeft = t.HorizontalScrollingOffset;
+				if (e.ScrollOrientation != ScrollOrientation.HorizontalScroll || LeftCoord == shownLeft) return;
+				shownLeft = LeftCoord;
 				GridControl.Footer.Invalidate();
 				t.Invalidate(new Rectangle(0, 0, t.Width, t.ColumnHeadersHeight));
 				LeftCoordChanged?.Invoke(this, EventArgs.Empty);

@@ -16,7 +16,7 @@ namespace DradeVik
 		public void Start()
 		{
 			if (_Timer == null)
-				_Timer = new Timer(KeepAlive, null, 0, Interval);
+				_Timer = new Timer(KeepAlive, null, Interval, Interval);
 		}
 
 		private void KeepAlive(object state)

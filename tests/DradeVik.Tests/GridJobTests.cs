@@ -195,7 +195,7 @@ namespace DradeVik.Tests
 				TextBox box = Ui.Get<TextBox>(Ui.Get<BaseEdit>(Grid(sheet), "editor"), "Box");
 				box.Text = Week.AddDays(1).ToString("d");
 				Message enter = Message.Create(box.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
-				if (box.PreProcessControlMessage(ref enter) != PreProcessControlState.MessageProcessed) Ui.Call(box, "WndProc", enter);
+				box.PreProcessControlMessage(ref enter);
 				Assert.Equal(Week.AddDays(1), t.StartDate);
 				Focus(sheet, 2004, "colDelayReason");
 				int reason = FirstId(data.DelayReasonList);

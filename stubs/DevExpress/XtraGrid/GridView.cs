@@ -361,7 +361,6 @@ namespace DevExpress.XtraGrid.Views.Base
 			var t = Table;
 			if (t == null) return;
 			building = true;
-			int left = t.HorizontalScrollingOffset;
 			t.SuspendLayout();
 			t.RowCount = 0;
 			t.Columns.Clear();
@@ -382,7 +381,6 @@ namespace DevExpress.XtraGrid.Views.Base
 			GridControl.Footer.Visible = OptionsView.ShowFooter;
 			SyncRowCount();
 			t.ResumeLayout();
-			try { t.HorizontalScrollingOffset = left; } catch (ArgumentOutOfRangeException) { }
 			// The columns may stand elsewhere than before, as fewer or narrower ones leave less to scroll.
 			bool moved = LeftCoord != shownLeft;
 			shownLeft = LeftCoord;

@@ -184,8 +184,8 @@ namespace DradeVik
 		private void ShowQuickMessage(string message)
 		{
 			lblMsgPanelMessage.Text = message;
-			pnlMsg.Left = this.ClientRectangle.Width / 2 - pnlLoading.Width / 2;
-			pnlMsg.Top = this.ClientRectangle.Height / 2 - pnlLoading.Height / 2;
+			pnlMsg.Left = this.ClientRectangle.Width / 2 - pnlMsg.Width / 2;
+			pnlMsg.Top = this.ClientRectangle.Height / 2 - pnlMsg.Height / 2;
 			pnlMsg.Visible = true;
 			tmrMessagePanel.Start();
 		}
@@ -278,6 +278,13 @@ namespace DradeVik
 
 		private void _WorkerThread_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			if (e.Error != null)
+			{
+				MessageBox.Show("Unable to load Runsheet: " + e.Error.Message, "Runsheet Load", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				Application.ExitThread();
+				return;
+			}
+
 			_RunsheetData = (RunsheetData)e.Result;
 
 			if (_RunsheetData.RunsheetId != -1 && !_RunsheetData.RunsheetExists)
@@ -339,7 +346,7 @@ namespace DradeVik
 		{
 			if (!ValidateControlsBeforeSave()) return;
 
-			SaveRunsheet(false);
+			if (!SaveRunsheet(false)) return;
 
 			if (_LockManager.LockStatus == RunsheetLockManager.RunsheetLockStatus.LockedByCurrentUser)
 				_LockManager.ReleaseLock();
@@ -347,8 +354,8 @@ namespace DradeVik
 			Application.ExitThread();
 		}
 
-		// True/false should we obtain a lock after saving is performed
-		public void SaveRunsheet(bool lockIfNew)
+		// True/false should we obtain a lock after saving is performed; returns whether the save worked
+		public bool SaveRunsheet(bool lockIfNew)
 		{
 			Cursor cursorCache = Cursor.Current;
 			try
@@ -384,6 +391,7 @@ namespace DradeVik
 						ShowQuickMessage("Runsheet saved");
 					}
 				}
+				return saveResult;
 			}
 			catch (Exception ex)
 			{
@@ -408,8 +416,7 @@ namespace DradeVik
 			if (!ValidateControlsBeforeSave())
 				return false;
 
-			SaveRunsheet(true);
-			return true;
+			return SaveRunsheet(true);
 		}
 
 		#endregion
@@ -640,7 +647,7 @@ namespace DradeVik
 
 		public string OutputExcel(System.IO.DirectoryInfo outputDir)
 		{
-			string fileName = string.Format("\\Runsheet-{0}-{1:ddMMyy-hms}.xlsx", _RunsheetData.RunsheetId, DateTime.Now);
+			string fileName = string.Format("\\Runsheet-{0}-{1:ddMMyy-HHmmss}.xlsx", _RunsheetData.RunsheetId, DateTime.Now);
 			System.IO.FileInfo newFile = new System.IO.FileInfo(outputDir.FullName + fileName);
 			if (newFile.Exists)
 			{
@@ -910,7 +917,7 @@ namespace DradeVik
 					else if (g_col.SummaryItem.SummaryType == DevExpress.Data.SummaryItemType.Count)
 					{
 						worksheet.Cells[summaryCellCoord].Formula =
-							string.Format("COUNTA({0}{1}:{0}{2})", ExcelHelperColumnAlpha(col + i), row, row + g.RowCount);
+							string.Format("COUNTA({0}{1}:{0}{2})", ExcelHelperColumnAlpha(col + i), row + 1, row + g.RowCount);
 						worksheet.Cells[summaryCellCoord].Style.Font.Bold = true;
 					}
 					i++;

@@ -95,6 +95,17 @@ namespace DradeVik.Tests
 				new MainForm().Show();
 				Ui.WaitFor(() => Ui.Messages.Count > 0);
 				Assert.Equal("Runsheet 987654 not found.", Ui.Messages[0]);
+
+				// A load the service refuses is reported, not thrown.
+				Properties.Settings.Default["WS_UserPass"] = "wrong";
+				try
+				{
+					Ui.Activate(1426, 979);
+					new MainForm().Show();
+					Ui.WaitFor(() => Ui.Messages.Count > 1);
+					Assert.StartsWith("Unable to load Runsheet: ", Ui.Messages[1]);
+				}
+				finally { Properties.Settings.Default.Reload(); }
 			});
 		}
 
@@ -160,6 +171,16 @@ namespace DradeVik.Tests
 				Ui.Call(form, "barBtnSave_ItemClick", null, null);
 				Assert.Equal("Runsheet saved", Ui.Get<Control>(form, "lblMsgPanelMessage").Text);
 				Assert.True(Ui.Get<Control>(form, "pnlMsg").Visible);
+
+				// A save the service refuses (an unknown status) stops the print after it and keeps the window and its lock.
+				Ui.Get<LookUpEdit>(form, "cboStatus").EditValue = 99;
+				bool printed = false;
+				Ui.OnDialog<Popups.WebBrowserForm>(f => { printed = true; f.DialogResult = DialogResult.Cancel; });
+				Ui.Call(form, "barBtnPrintDeliveryManifest_ItemClick", null, null);
+				Ui.Call(form, "barBtnSaveAndClose_ItemClick", null, null);
+				Assert.False(printed);
+				Assert.Equal(new[] { "Unable to save Runsheet", "Unable to save Runsheet" }, Ui.Messages.Skip(Ui.Messages.Count - 2));
+				Assert.Equal(RunsheetLockManager.RunsheetLockStatus.LockedByCurrentUser, Ui.Get<RunsheetLockManager>(form, "_LockManager").LockStatus);
 				Ui.Call(form, "barBtnCancel_ItemClick", null, null);
 
 				form = Ui.OpenMainForm(id);

@@ -971,9 +971,8 @@ namespace DradeVik
                     row["JobID"] = UseDBNull(terDetail.JobId);
                     row["RunsheetTerritoryID"] = UseDBNull(ter.RunSheetTerritoryID);
                     row["territoryid"] = UseDBNull(ter.TerritoryId);
-                    // Dwellings is the territory's total and is repeated on every job row for that
-                    // territory.
-                    row["Dwellings"] = UseDBNull(ter.Dwellings);
+                    // Dwellings carries the job's own volume in the territory, as the load reads it.
+                    row["Dwellings"] = UseDBNull(terDetail.Volume);
                     row["SPCount"] = UseDBNull(terDetail.SPCount);
                     row["JobCustomRate"] = UseDBNull(terDetail.JobCustomRate);
                     row["Surcharge"] = UseDBNull(terDetail.Surcharge);

@@ -15,7 +15,7 @@ namespace DradeVik
 		private BackgroundWorker _LockThread;
 		Authentication _LockAuth;
 
-		private bool _MaintainLock = true;
+		private volatile bool _MaintainLock = true;
 		private bool _LockActive = false;
 
 		private int _RunsheetId;
@@ -92,14 +92,14 @@ namespace DradeVik
 				// On failure the refresh worker is never started.
 				if (!_LockActive)
 				{
-					if (LockChange != null) LockChange(this, LockEventType.UnableToLock);
 					_LockStatus = RunsheetLockStatus.NotLocked;
+					if (LockChange != null) LockChange(this, LockEventType.UnableToLock);
 				}
 				else
 				{
 					//We have a active lock
-					if (LockChange != null) LockChange(this, LockEventType.LockObtained);
 					_LockStatus = RunsheetLockStatus.LockedByCurrentUser;
+					if (LockChange != null) LockChange(this, LockEventType.LockObtained);
 
 					//Start a thread to periodically refresh the lock
 					_LockThread.RunWorkerAsync();
@@ -113,22 +113,25 @@ namespace DradeVik
 		/// </summary>
 		private void _LockThread_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			_LockThread.Dispose();
+			// A worker that a later LockRunsheet replaced leaves the new one in place and reports nothing.
+			((BackgroundWorker)sender).Dispose();
+			if (sender != _LockThread) return;
 			_LockThread = null;
 
 			//The thread terminates either because of an exception (lock loss) or due to releasing the lock
 			//If it was due to a lock loss, raise the event
 			if (e.Error != null || !(bool)e.Result) //False = Lock loss
 			{
-				if (LockChange != null) LockChange(this, LockEventType.LockLost);
 				_LockStatus = RunsheetLockStatus.NotLocked;
+				if (LockChange != null) LockChange(this, LockEventType.LockLost);
 			}
 		}
 
 		private void _LockThread_DoWork(object sender, DoWorkEventArgs e)
 		{
 			//Entering this section in an active lock = True, otherwise False
-			while (_MaintainLock)
+			//A worker that a later LockRunsheet replaced stops at its next pass
+			while (_MaintainLock && sender == _LockThread)
 			{
 				_LockActive = _WS.MaintianRunsheetLock(_LockAuth,_RunsheetId, _ActiveUserId); 
 				if (!_LockActive) 
@@ -164,8 +167,8 @@ namespace DradeVik
 
 			_WS.ReleaseRunsheetLock(_LockAuth, _RunsheetId, _ActiveUserId);
 			_LockActive = false;
-			if (LockChange != null) LockChange(this, LockEventType.LockReleased);
 			_LockStatus = RunsheetLockStatus.NotLocked;
+			if (LockChange != null) LockChange(this, LockEventType.LockReleased);
 		}
 
 		//Status property methods:

@@ -127,9 +127,8 @@ namespace DradeVik
         {
             TerritoryId = Convert.ToInt32(dr["TerritoryId"]);
             TerritoryName = Convert.ToString(dr["Name"]);
-            // Drops the last character of the joined job ids, assuming the column always ends with
-            // one trailing separator. An empty value makes Substring throw.
-            JobNumber = dr["TerritoryJobIds"].ToString().Substring(0, dr["TerritoryJobIds"].ToString().Length - 1);
+            // Drops the trailing separator of the joined job ids; an empty value stays empty.
+            JobNumber = dr["TerritoryJobIds"].ToString().TrimEnd(',');
             Client = Convert.ToString(dr["ClientName"]);
             TerritoryCode = Convert.ToString(dr["Number"]);
             RunSheetTerritoryID = dr["RunSheetTerritoryID"] == DBNull.Value ? (int?)null : Convert.ToInt32(dr["RunSheetTerritoryID"]);

@@ -286,7 +286,8 @@ RsInstruction=RunSheetTerritoryID:i JobID:i TerritorySpecialInstructionID:i Incl
 					var link = old.FirstOrDefault(o => I(o, "JobID") == jobId);
 					if (link == null)
 						link = Add("RsTerritoryJob", "RunsheetTerritoryJobID", NextId("RsTerritoryJob", "RunsheetTerritoryJobID"), "RunSheetTerritoryID", pair.Value["RunSheetTerritoryID"],
-							"JobID", jobId, "Volume", JobVolume(jobId, pair.Key) ?? I(m, "Dwellings"));
+							"JobID", jobId);
+					link["Volume"] = I(m, "Dwellings");
 					foreach (var c in new[] { "JobCustomRate", "Surcharge", "IsApproval", "ApprovedBy", "IsCustomRate" })
 						link[c] = m[c] is DBNull ? DBNull.Value : Convert.ChangeType(m[c], link.Table.Columns[c].DataType, Inv);
 				}

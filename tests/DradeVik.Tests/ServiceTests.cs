@@ -51,6 +51,13 @@ namespace DradeVik.Tests
 			Assert.All(data.TerritoryList, t => Assert.True(t.GetJobCount() > 0 && t.RateTotal > 0));
 			Assert.True(data.TerritoryList.First(t => t.TerritoryId == 2001).GetVolume(101) > 0);
 
+			// A territory row without jobs loads with no job numbers.
+			DataRow row = data.TerritoryDetail.Rows[0];
+			row["TerritoryJobIds"] = "";
+			var empty = new Territory();
+			empty.LoadFromDataRow(row);
+			Assert.Equal("", empty.JobNumber);
+
 			Assert.False(Open(99999).RunsheetExists);
 		}
 
@@ -86,6 +93,8 @@ namespace DradeVik.Tests
 			Assert.Equal(505, loaded.DistributionAgentId);
 			Assert.Equal(new DateTime(2024, 3, 6), loaded.PickupDelDate);
 			Assert.Equal("<p>Back gate</p>", loaded.Comments);
+			// Each job keeps its own volume in the territory, not the territory's dwellings.
+			Assert.Equal(new[] { ter.GetVolume(101), ter.GetVolume(102) }, new[] { loaded.GetVolume(101), loaded.GetVolume(102) });
 		}
 
 		[Fact]
@@ -171,6 +180,40 @@ namespace DradeVik.Tests
 			b.LockRunsheet();
 			Assert.Equal(RunsheetLockManager.RunsheetLockStatus.LockedByCurrentUser, b.LockStatus);
 			b.ReleaseLock();
+		}
+
+		[Fact]
+		public void ALockHandlerSeesTheLockAndARelockEndsTheOldRefresher()
+		{
+			var a = new RunsheetLockManager(1427, 979);
+			// A handler that gives the lock up as soon as it has it.
+			RunsheetLockManager.RunsheetLockEvent giveUp = (s, e) =>
+			{
+				if (e == RunsheetLockManager.LockEventType.LockObtained && a.LockStatus == RunsheetLockManager.RunsheetLockStatus.LockedByCurrentUser)
+					a.ReleaseLock();
+			};
+			a.LockChange += giveUp;
+			a.LockRunsheet();
+			a.LockChange -= giveUp;
+			Assert.Equal(RunsheetLockManager.RunsheetLockStatus.NotLocked, a.LockStatus);
+			var b = new RunsheetLockManager(1427, 980);
+			b.LockRunsheet();
+			Assert.Equal(RunsheetLockManager.RunsheetLockStatus.LockedByCurrentUser, b.LockStatus);
+			b.ReleaseLock();
+
+			// A reload releases and locks again while the first refresher sleeps: its next pass ends it,
+			// and its end leaves the second refresher and the lock in place.
+			a.LockRunsheet();
+			var first = Ui.Get<System.ComponentModel.BackgroundWorker>(a, "_LockThread");
+			a.ReleaseLock();
+			a.LockRunsheet();
+			var second = Ui.Get<System.ComponentModel.BackgroundWorker>(a, "_LockThread");
+			var pass = System.Threading.Tasks.Task.Run(() => Ui.Call(a, "_LockThread_DoWork", first, new System.ComponentModel.DoWorkEventArgs(null)));
+			Assert.True(pass.Wait(5000));
+			Ui.Call(a, "_LockThread_RunWorkerCompleted", first, new System.ComponentModel.RunWorkerCompletedEventArgs(false, null, false));
+			Assert.Same(second, Ui.Get<System.ComponentModel.BackgroundWorker>(a, "_LockThread"));
+			Assert.Equal(RunsheetLockManager.RunsheetLockStatus.LockedByCurrentUser, a.LockStatus);
+			a.ReleaseLock();
 		}
 
 		[Fact]

@@ -521,6 +521,7 @@ namespace DradeVik
                 top += heightRow;
                 e.Graphics.DrawLine(p, 0, top, pnlVGridLabels.Width, top);
             }
+            p.Dispose();
         }
         
         private void gvTerritories_LeftCoordChanged(object sender, EventArgs e)

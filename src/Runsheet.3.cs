@@ -206,14 +206,16 @@ namespace DradeVik
 
         private void mnuApplytoAll_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            // The value to copy is taken from the first selected row, and the focused column
-            // decides which field is spread to every row.
+            // The value to copy is taken from the first selected row, an empty one counting as 0
+            // as in the loops below, and the focused column decides which field is spread to
+            // every row. With no row selected there is nothing to copy.
             int[] selectedRows = (grdTerritories.MainView as GridView).GetSelectedRows();
+            if (selectedRows.Length == 0) return;
             Territory oTerritory = (Territory)(grdTerritories.MainView as GridView).GetRow(selectedRows[0]);
 
             if (gvTerritories.FocusedColumn == colPickupDeliver)
             {
-                int iPickupDeliverId = oTerritory.PickupDeliverId.Value;
+                int iPickupDeliverId = oTerritory.PickupDeliverId.GetValueOrDefault();
 
                 for (int iRow = 0; iRow < gvTerritories.RowCount; iRow++)
                 {
@@ -238,7 +240,7 @@ namespace DradeVik
             }
             else if (gvTerritories.FocusedColumn == colWarehouse)
             {
-                int iWarehouseId = oTerritory.WarehouseId.Value;
+                int iWarehouseId = oTerritory.WarehouseId.GetValueOrDefault();
 
                 for (int iRow = 0; iRow < gvTerritories.RowCount; iRow++)
                 {
@@ -260,7 +262,7 @@ namespace DradeVik
             }
             else if (gvTerritories.FocusedColumn == colMaterialReceived)
             {
-                int iMaterialReceivedId = oTerritory.MaterialReceivedId.Value;
+                int iMaterialReceivedId = oTerritory.MaterialReceivedId.GetValueOrDefault();
 
                 for (int iRow = 0; iRow < gvTerritories.RowCount; iRow++)
                 {

@@ -243,7 +243,7 @@ namespace DradeVik
 		{
 			// The territory grid is unbound before its columns and lookup sources are cleared, so
 			// it does not redraw against half-removed columns. vgdJobs keeps its data source and
-			// width.
+			// loses the width of the removed columns.
 			grdTerritories.DataSource = null;
 
 			//remove job volume columns
@@ -258,6 +258,7 @@ namespace DradeVik
 			{
 				gvTerritories.Columns.Remove(col);
 			}
+			vgdJobs.Width -= 111 * jobVolumeColumns.Count;
 
 			//clear dropdown data sources
 			repCboPickupDeliver.DataSource = null;
@@ -291,8 +292,7 @@ namespace DradeVik
 		{
 			vgdJobs.BeginUpdate();
 			// The job grid widens by the same 111 pixels as each volume column, so that each job
-			// record lines up above its volume column. Nothing here shrinks it again when a job or
-			// column is removed.
+			// record lines up above its volume column. Removing a job and ResetRunsheet shrink it again.
 			vgdJobs.Width += 111;
 			vgdJobs.EndUpdate();
 
@@ -414,6 +414,7 @@ namespace DradeVik
 			// colToRemove stays null if no column has the rebuilt name, for example if the tag
 			// format changed.
 			gvTerritories.Columns.Remove(colToRemove);
+			vgdJobs.Width -= 111;
 
 			if (JobRemoved != null)
 				JobRemoved(this, EventArgs.Empty);

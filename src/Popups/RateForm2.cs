@@ -51,6 +51,7 @@ namespace DradeVik.Popups
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repChkIsCustomRate;
         private DevExpress.XtraEditors.LabelControl lblManagerMsg;
         private System.ComponentModel.IContainer components = null;
+        private Font _TotalFooterFont;
         
         public RateForm2()
         {
@@ -97,12 +98,12 @@ namespace DradeVik.Popups
             _RunsheetData.GetDistAgentWithLoading(_Territory.DistributionAgentId.GetValueOrDefault(0), out _DAName, out _DALoading);
             lblDistAgent.Text = string.Format("{0} ({1:p0} loading)", _DAName == string.Empty ? "[not set]" : _DAName, _DALoading);
 
+            mmoReason.Text = _Territory.ReasonCustomRate;
+            LoadGrid();
+
             // A zero volume shows 0 instead of dividing by zero. The result is the rate per 1000
             // units, so a total of 250 over a volume of 5000 gives 50.
             lblSystemRatePer1000.Text = string.Format("{0:c}", _TotalVolume == 0 ? 0m : _SystemRateTotal / ((decimal)_TotalVolume / 1000));
-
-            mmoReason.Text = _Territory.ReasonCustomRate;
-            LoadGrid();
             
             // load total rates
             lblTotalRate.Text = string.Format("{0:c}", _SystemRateTotal);
@@ -178,11 +179,11 @@ namespace DradeVik.Popups
             bool cont = false;
 
             gvJobRates.PostEditor();
-            // Only the focused row is read here.
-            TerritoryDwellingDetail jobRate = (TerritoryDwellingDetail)gvJobRates.GetRow(gvJobRates.FocusedRowHandle);
-            // OK is refused when the territory overrides the rate and this row is not approved.
-            // DialogResult stays unset, so the dialog stays open.
-            if (_Territory.OverrideRate && !jobRate.IsApproved)
+            // Every row is read here.
+            BindingList<TerritoryDwellingDetail> jobRates = (BindingList<TerritoryDwellingDetail>)grdJobRates.DataSource;
+            // OK is refused when the territory overrides the rate and a row's custom rate or
+            // surcharge is not approved. DialogResult stays unset, so the dialog stays open.
+            if (_Territory.OverrideRate && jobRates.Any(jobRate => !jobRate.ApprovalOk))
             {
                 MessageBox.Show(this, "Please approved the custom rate!", "Custom Rate", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 cont = false;
@@ -292,7 +293,7 @@ namespace DradeVik.Popups
         private void gvJobRates_CustomDrawFooterCell(object sender, DevExpress.XtraGrid.Views.Grid.FooterCellCustomDrawEventArgs e)
         {
             if (e.Column == colTotal)
-                e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Bold);
+                e.Appearance.Font = _TotalFooterFont ?? (_TotalFooterFont = new Font(e.Appearance.Font, FontStyle.Bold));
         }
 
         #endregion
@@ -303,6 +304,8 @@ namespace DradeVik.Popups
             {
                 components.Dispose();
             }
+            if (disposing && _TotalFooterFont != null)
+                _TotalFooterFont.Dispose();
             base.Dispose(disposing);
         }
 

@@ -71,7 +71,7 @@ namespace DradeVik.Popups
         {
             if (e.IsGetData && e.Column == colResInstruction)
             {
-                DataRow row = (DataRow)gvSpecInst.GetRow(e.ListSourceRowIndex);
+                DataRow row = _TerritorySpecialInstructionTable.DefaultView[e.ListSourceRowIndex].Row;
                 // The title and text are inserted without escaping, so markup in either is
                 // rendered by the HTML rich text editor.
                 e.Value = string.Format("<div><u><b>{0}</b></u></div><br/>{1}", row["ResTitle"], row["ResInstructionText"]);
@@ -79,7 +79,7 @@ namespace DradeVik.Popups
 
             if (e.IsGetData && e.Column == colBusInstruction)
             {
-                DataRow row = (DataRow)gvSpecInst.GetRow(e.ListSourceRowIndex);
+                DataRow row = _TerritorySpecialInstructionTable.DefaultView[e.ListSourceRowIndex].Row;
                 e.Value = string.Format("<div><u><b>{0}</b></u></div><br/>{1}", row["BusTitle"], row["BusInstructionText"]);
             }
 
@@ -88,7 +88,7 @@ namespace DradeVik.Popups
             // for.
             if (e.Column == colInclude)
             {
-                DataRow row = (DataRow)gvSpecInst.GetRow(e.ListSourceRowIndex);
+                DataRow row = _TerritorySpecialInstructionTable.DefaultView[e.ListSourceRowIndex].Row;
 
                 if (e.IsGetData)
                     e.Value = Convert.ToBoolean(Convert.ToInt32(row["Include"]) == 1);

@@ -405,6 +405,13 @@ namespace DradeVik.Tests
 				t.MaterialReceivedId = 1;
 				Click(sheet, "barButtonItem2");
 				Assert.All(list, x => Assert.Equal(1, x.MaterialReceivedId));
+
+				// An empty value counts as 0, and a grid without rows has nothing to copy.
+				t = Focus(sheet, 2002, "colWarehouse");
+				t.WarehouseId = null;
+				Click(sheet, "barButtonItem2");
+				Assert.Equal(0, list.First(x => x.TerritoryId == 2004).WarehouseId);
+				Click(Ui.Sheet(Ui.OpenMainForm(-1)), "barButtonItem2");
 			});
 		}
 
@@ -420,7 +427,7 @@ namespace DradeVik.Tests
 				// The main window's start reads the user from the activation URI, which a test run has not got.
 				Ui.Data(form).ActiveUserId = 979;
 				decimal before = t.RateTotal.Value;
-				bool approvable = false, refused = false;
+				bool approvable = false, refused = false, refusedWhileAnotherWaits = false;
 				Action<RateForm2> handle = null;
 				handle = f =>
 				{
@@ -438,13 +445,18 @@ namespace DradeVik.Tests
 						refused = Ui.Messages.Contains("Please approved the custom rate!") && f.DialogResult != DialogResult.OK;
 						gv.SetRowCellValue(1, Ui.Get<GridColumn>(f, "colApproval"), true);
 						Ui.Call(f, "repChkApproved_CheckedChanged", null, EventArgs.Empty);
+						// The focused row is approved, but an unapproved surcharge on another row is not.
+						gv.SetRowCellValue(0, Ui.Get<GridColumn>(f, "colSurcharge"), 5m);
+						Ui.Call(f, "btnOK_Click", null, EventArgs.Empty);
+						refusedWhileAnotherWaits = f.DialogResult != DialogResult.OK;
+						gv.SetRowCellValue(0, Ui.Get<GridColumn>(f, "colSurcharge"), 0m);
 						Ui.Call(f, "btnOK_Click", null, EventArgs.Empty);
 					}));
 				};
 				Ui.OnDialog(handle);
 				Ui.Call(sheet, "muiOverrideRate_ItemClick", null, null);
 
-				Assert.True(approvable && refused);
+				Assert.True(approvable && refused && refusedWhileAnotherWaits);
 				TerritoryDwellingDetail custom = t.GetVolumeListOrderedByVolumeDesc()[1];
 				Assert.True(custom.IsCustomRate && custom.IsApproved);
 				Assert.Equal(979, custom.ApprovedById);

@@ -121,6 +121,27 @@ namespace DradeVik.Tests
 				DataTable saved = Ui.Data(form).GetSpecialInstructions(2001, 101).Tables["TerritorySpecialInstructionTable"];
 				Assert.Contains(saved.Rows.Cast<DataRow>(), r => Convert.ToInt32(r["TerritorySpecialInstructionID"]) > 0 && Convert.ToInt32(r["Include"]) == 1);
 				Assert.Contains(saved.Rows.Cast<DataRow>(), r => Convert.ToInt32(r["TerritorySpecialInstructionID"]) == -1 && (string)r["ResTitle"] == "Leave at side door");
+
+				// With the hidden custom row ahead of the others, the grid still shows and ticks their own rows.
+				string shown = null;
+				int[] included = null;
+				Ui.OnDialog<TerritorySpecInstForm>(f =>
+				{
+					DataTable table = Ui.Get<DataTable>(f, "_TerritorySpecialInstructionTable");
+					DataRow custom = table.Select("TerritorySpecialInstructionID = -1")[0], first = table.NewRow();
+					first.ItemArray = custom.ItemArray;
+					table.Rows.Remove(custom);
+					table.Rows.InsertAt(first, 0);
+					table.AcceptChanges();
+					var view = Ui.Get<GridView>(f, "gvSpecInst");
+					shown = Convert.ToString(view.GetRowCellValue(0, Ui.Get<GridColumn>(f, "colResInstruction")));
+					view.SetRowCellValue(0, Ui.Get<GridColumn>(f, "colInclude"), false);
+					included = table.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["Include"])).ToArray();
+					f.DialogResult = DialogResult.Cancel;
+				});
+				Ui.Call(Ui.Sheet(form), "muiSpecialInst_ItemClick", null, null);
+				Assert.Contains("Gate codes", shown);
+				Assert.Equal(new[] { 1, 0 }, included);
 				Close(form);
 			});
 			Assert.True(ServiceTests.Open(id).TerritoryList.First(t => t.TerritoryId == 2001).HasSpecialInstructions(101));
@@ -305,6 +326,9 @@ namespace DradeVik.Tests
 					}
 					string letter = (string)Ui.Call(form, "ExcelHelperColumnAlpha", 3 + volume);
 					Assert.Equal(string.Format("SUM({0}19:{0}{1})", letter, 19 + view.RowCount), sheet.Cells[20 + view.RowCount, 3 + volume].Formula);
+					// The count of territories leaves out the header.
+					letter = (string)Ui.Call(form, "ExcelHelperColumnAlpha", 3 + name);
+					Assert.Equal(string.Format("COUNTA({0}20:{0}{1})", letter, 19 + view.RowCount), sheet.Cells[20 + view.RowCount, 3 + name].Formula);
 				}
 				Directory.Delete(dir, true);
 				Close(form);

@@ -23,6 +23,7 @@ namespace DradeVik
 			}
 			else
 			{
+				NullValue = this.DateTime;
 				base.OnEditValueChanged();
 			}
 		}
@@ -78,7 +79,7 @@ namespace DradeVik
 
 		public static bool ValidateLandline(string phoneNumber)
 		{
-			string emailRegex = @"^(?:\(((?:0[2,3,7,8])|0101|011|012|013|014|019)\)){0}(?(1)\s?\d{4,8}|\(?(?:0[2,3,7,8]|0101|011|012|013|014|019){0}\)?[ -]?\d{4}[ -]?\d{4})$|^\(?(?:0[2,3,7,8])\)[ -]?\d{4}[ -]?\d{4}$|^[0-9]{0}";
+			string emailRegex = @"^(?:\(((?:0[2,3,7,8])|0101|011|012|013|014|019)\)){0}(?(1)\s?\d{4,8}|\(?(?:0[2,3,7,8]|0101|011|012|013|014|019){0}\)?[ -]?\d{4}[ -]?\d{4})$|^\(?(?:0[2,3,7,8])\)[ -]?\d{4}[ -]?\d{4}$|^[0-9]{0}$";
 			System.Text.RegularExpressions.Regex re = new System.Text.RegularExpressions.Regex(emailRegex);
 
 			if (re.IsMatch(phoneNumber))

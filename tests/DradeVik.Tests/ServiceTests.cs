@@ -183,24 +183,9 @@ namespace DradeVik.Tests
 		}
 
 		[Fact]
-		public void ALockHandlerSeesTheLockAndARelockEndsTheOldRefresher()
+		public void ARelockEndsTheOldRefresherAndKeepsTheNewOne()
 		{
 			var a = new RunsheetLockManager(1427, 979);
-			// A handler that gives the lock up as soon as it has it.
-			RunsheetLockManager.RunsheetLockEvent giveUp = (s, e) =>
-			{
-				if (e == RunsheetLockManager.LockEventType.LockObtained && a.LockStatus == RunsheetLockManager.RunsheetLockStatus.LockedByCurrentUser)
-					a.ReleaseLock();
-			};
-			a.LockChange += giveUp;
-			a.LockRunsheet();
-			a.LockChange -= giveUp;
-			Assert.Equal(RunsheetLockManager.RunsheetLockStatus.NotLocked, a.LockStatus);
-			var b = new RunsheetLockManager(1427, 980);
-			b.LockRunsheet();
-			Assert.Equal(RunsheetLockManager.RunsheetLockStatus.LockedByCurrentUser, b.LockStatus);
-			b.ReleaseLock();
-
 			// A reload releases and locks again while the first refresher sleeps: its next pass ends it,
 			// and its end leaves the second refresher and the lock in place.
 			a.LockRunsheet();

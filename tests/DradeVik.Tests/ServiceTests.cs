@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.ServiceModel;
@@ -189,14 +190,14 @@ namespace DradeVik.Tests
 			// A reload releases and locks again while the first refresher sleeps: its next pass ends it,
 			// and its end leaves the second refresher and the lock in place.
 			a.LockRunsheet();
-			var first = Ui.Get<System.ComponentModel.BackgroundWorker>(a, "_LockThread");
+			var first = Ui.Get<BackgroundWorker>(a, "_LockThread");
 			a.ReleaseLock();
 			a.LockRunsheet();
-			var second = Ui.Get<System.ComponentModel.BackgroundWorker>(a, "_LockThread");
-			var pass = System.Threading.Tasks.Task.Run(() => Ui.Call(a, "_LockThread_DoWork", first, new System.ComponentModel.DoWorkEventArgs(null)));
+			var second = Ui.Get<BackgroundWorker>(a, "_LockThread");
+			var pass = System.Threading.Tasks.Task.Run(() => Ui.Call(a, "_LockThread_DoWork", first, new DoWorkEventArgs(null)));
 			Assert.True(pass.Wait(5000));
-			Ui.Call(a, "_LockThread_RunWorkerCompleted", first, new System.ComponentModel.RunWorkerCompletedEventArgs(false, null, false));
-			Assert.Same(second, Ui.Get<System.ComponentModel.BackgroundWorker>(a, "_LockThread"));
+			Ui.Call(a, "_LockThread_RunWorkerCompleted", first, new RunWorkerCompletedEventArgs(false, null, false));
+			Assert.Same(second, Ui.Get<BackgroundWorker>(a, "_LockThread"));
 			Assert.Equal(RunsheetLockManager.RunsheetLockStatus.LockedByCurrentUser, a.LockStatus);
 			a.ReleaseLock();
 		}

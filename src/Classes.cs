@@ -55,12 +55,9 @@ namespace DradeVik
 			SetCurrentUserId(Properties.Settings.Default.CurrentUserId);
 			if (qstrings.Keys.Count > 0)
 			{
-				System.Collections.Specialized.NameValueCollection c = new System.Collections.Specialized.NameValueCollection();
-				c = qstrings;
-
-				if (c["rsid"] != null) _RunsheetId = System.Convert.ToInt32(c["rsid"]);
-				if (c["userid"] != null) SetCurrentUserId(System.Convert.ToInt32(c["userid"]));
-				if (c["domain"] != null) _DomainName = c["domain"];
+				if (qstrings["rsid"] != null) _RunsheetId = System.Convert.ToInt32(qstrings["rsid"]);
+				if (qstrings["userid"] != null) SetCurrentUserId(System.Convert.ToInt32(qstrings["userid"]));
+				if (qstrings["domain"] != null) _DomainName = qstrings["domain"];
 			}
 		}
 	}

@@ -79,8 +79,8 @@ namespace DradeVik
 
 		public static bool ValidateLandline(string phoneNumber)
 		{
-			string emailRegex = @"^(?:\(((?:0[2,3,7,8])|0101|011|012|013|014|019)\)){0}(?(1)\s?\d{4,8}|\(?(?:0[2,3,7,8]|0101|011|012|013|014|019){0}\)?[ -]?\d{4}[ -]?\d{4})$|^\(?(?:0[2,3,7,8])\)[ -]?\d{4}[ -]?\d{4}$|^[0-9]{0}$";
-			System.Text.RegularExpressions.Regex re = new System.Text.RegularExpressions.Regex(emailRegex);
+			string landlineRegex = @"^(?:\(((?:0[2,3,7,8])|0101|011|012|013|014|019)\)){0}(?(1)\s?\d{4,8}|\(?(?:0[2,3,7,8]|0101|011|012|013|014|019){0}\)?[ -]?\d{4}[ -]?\d{4})$|^\(?(?:0[2,3,7,8])\)[ -]?\d{4}[ -]?\d{4}$|^[0-9]{0}$";
+			System.Text.RegularExpressions.Regex re = new System.Text.RegularExpressions.Regex(landlineRegex);
 
 			if (re.IsMatch(phoneNumber))
 				return true;
@@ -90,8 +90,8 @@ namespace DradeVik
 
 		public static bool ValidateMobile(string phoneNumber)
 		{
-			string emailRegex = @"^(04[0-9]{8})$";
-			System.Text.RegularExpressions.Regex re = new System.Text.RegularExpressions.Regex(emailRegex);
+			string mobileRegex = @"^(04[0-9]{8})$";
+			System.Text.RegularExpressions.Regex re = new System.Text.RegularExpressions.Regex(mobileRegex);
 
 			if (re.IsMatch(phoneNumber))
 				return true;

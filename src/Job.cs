@@ -61,12 +61,12 @@ namespace DradeVik
 			VolumeExpected = dr["VolExpected"] == DBNull.Value ? 0 : Convert.ToInt32(dr["VolExpected"]);
 			StockOnHand = dr["SOH"] == DBNull.Value ? 0 : Convert.ToInt32(dr["SOH"]);
 			AdditionalVolumeExpected = dr["AddVol"] == DBNull.Value ? 0 : Convert.ToInt32(dr["AddVol"]);
-			AdditionalExpectedDate = dr["AddDate"] != DBNull.Value ? new DateTime?(Convert.ToDateTime((dr["AddDate"]))) : (DateTime?)null;
-			ClientDeadline = new DateTime?(Convert.ToDateTime((dr["ClientDeadline"])));
+			AdditionalExpectedDate = dr["AddDate"] != DBNull.Value ? Convert.ToDateTime(dr["AddDate"]) : (DateTime?)null;
+			ClientDeadline = Convert.ToDateTime(dr["ClientDeadline"]);
 			Instructions = Convert.ToString(dr["Instructions"]);
 			QuotationID = Convert.ToInt32(dr["QuotationID"]);
-			InterimStatusReport = dr["InterimStatusReport"] != DBNull.Value ? new DateTime?(Convert.ToDateTime(dr["InterimStatusReport"])) : (DateTime?)null;
-			FinalStatusReport = dr["FinalStatusReport"] != DBNull.Value ? new DateTime?(Convert.ToDateTime(dr["FinalStatusReport"])) : (DateTime?)null;
+			InterimStatusReport = dr["InterimStatusReport"] != DBNull.Value ? Convert.ToDateTime(dr["InterimStatusReport"]) : (DateTime?)null;
+			FinalStatusReport = dr["FinalStatusReport"] != DBNull.Value ? Convert.ToDateTime(dr["FinalStatusReport"]) : (DateTime?)null;
 			// A null item description and an empty one both show as "N/A".
 			ItemDescription = dr["ItemDesc"] == DBNull.Value ? "N/A" : Convert.ToString(dr["ItemDesc"]);
 			if (ItemDescription == "")

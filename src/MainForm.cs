@@ -200,8 +200,7 @@ namespace DradeVik
 		{
 			if (System.Deployment.Application.ApplicationDeployment.IsNetworkDeployed)
 			{
-				Version current = new Version();
-				current = System.Deployment.Application.ApplicationDeployment.CurrentDeployment.CurrentVersion;
+				Version current = System.Deployment.Application.ApplicationDeployment.CurrentDeployment.CurrentVersion;
 				return string.Format("Version: v{0}.{1}.{2}.{3}", current.Major, current.Minor, current.Build, current.Revision);
 			}
 			else
@@ -366,7 +365,7 @@ namespace DradeVik
 				bool newRunsheet = (_RunsheetData.RunsheetId == -1);
 
 				bool saveResult = (_RunsheetData.SaveRunsheet(Convert.ToInt32(cboDistrict.EditValue),
-					Convert.ToDateTime(dteWeekCommencing.DateTime),
+					dteWeekCommencing.DateTime,
 					Convert.ToInt32(cboStatus.EditValue), ctlNotes.Html));
 
 				if (!saveResult)
@@ -677,7 +676,7 @@ namespace DradeVik
 			{
 				int modulo = (dividend - 1) % 26;
 				columnName = Convert.ToChar(65 + modulo).ToString() + columnName;
-				dividend = (int)((dividend - modulo) / 26);
+				dividend = (dividend - modulo) / 26;
 			}
 			return columnName;
 		}

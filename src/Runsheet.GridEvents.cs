@@ -555,11 +555,9 @@ namespace DradeVik
         private void repLnkVolume_OpenLink(object sender, OpenLinkEventArgs e)
         {
             int JobNumber = (vgdJobs.GetRecordObject(vgdJobs.FocusedRecord) as Job).JobNumber;
-            // Despite the local name, this holds the quotation id, which is passed as the page's
-            // ID parameter.
-            int JobID = (vgdJobs.GetRecordObject(vgdJobs.FocusedRecord) as Job).QuotationID;
+            int QuotationID = (vgdJobs.GetRecordObject(vgdJobs.FocusedRecord) as Job).QuotationID;
             
-            string url = string.Format("http://{0}/Jobs/Quote.aspx?ID={1}&JID={2}&winapp=1", Globals.QueryStringParams.DomainName, JobID, JobNumber);
+            string url = string.Format("http://{0}/Jobs/Quote.aspx?ID={1}&JID={2}&winapp=1", Globals.QueryStringParams.DomainName, QuotationID, JobNumber);
             WebBrowserForm.ShowEx(url, "Job Quote - Job Number " + JobNumber, 900, 700);
             
             e.Handled = true;

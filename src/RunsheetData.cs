@@ -567,7 +567,6 @@ namespace DradeVik
         /// <returns></returns>
         public string GetAgentIds()
         {
-            string aIds = string.Empty;
             List<int> agentIds = new List<int>();
             foreach (Territory T in TerritoryList)
             {
@@ -575,8 +574,7 @@ namespace DradeVik
                     if (!agentIds.Contains((int)T.DistributionAgentId))
                         agentIds.Add((int)T.DistributionAgentId);
             }
-            var res = String.Join(",", agentIds.ToArray());
-            return res;
+            return String.Join(",", agentIds.ToArray());
         }
 
         /// <summary>
@@ -585,7 +583,6 @@ namespace DradeVik
         /// <returns></returns>
         public string GetSupervisorIds()
         {
-            string aIds = string.Empty;
             List<int> supervisorIds = new List<int>();
             foreach (Territory T in TerritoryList)
             {
@@ -1262,7 +1259,7 @@ namespace DradeVik
         /// </summary>
         public void CarryForwardUndistRemainder()
         {
-            DataSet ret = _WS.CarryForwardUndistributedRemainder(GetAuth(), _RunSheetId);
+            _WS.CarryForwardUndistributedRemainder(GetAuth(), _RunSheetId);
         }
     }
 }

@@ -141,7 +141,7 @@ namespace DradeVik
 					return;
 				}
 				// The period is counted in 30-second units: a period of 2 sleeps 60,000 ms.
-				System.Threading.Thread.Sleep((int)(_MaintainLockPeriod*1000*30)); 
+				System.Threading.Thread.Sleep(_MaintainLockPeriod*1000*30); 
 			}
 
 			//We got out of the thread - release the lock due to explicit request (like opening another runsheet or exiting the program)

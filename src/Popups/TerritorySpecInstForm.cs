@@ -17,7 +17,7 @@ namespace DradeVik.Popups
         /// made only when the user changed it.
         /// </summary>
         private bool _OriginalAddCustomInstruction = false;
-        private string _OriginaCustomInstructionText = string.Empty;
+        private string _OriginalCustomInstructionText = string.Empty;
 
         public TerritorySpecInstForm()
         {
@@ -59,10 +59,10 @@ namespace DradeVik.Popups
                 if (Convert.ToInt32(row["TerritorySpecialInstructionID"]) == -1)
                 {
                     _OriginalAddCustomInstruction = Convert.ToBoolean(row["Include"]);
-                    _OriginaCustomInstructionText = Convert.ToString(row["ResTitle"]);
+                    _OriginalCustomInstructionText = Convert.ToString(row["ResTitle"]);
 
                     chkCustom.Checked = _OriginalAddCustomInstruction;
-                    mmoCustomInstruction.Text = _OriginaCustomInstructionText;
+                    mmoCustomInstruction.Text = _OriginalCustomInstructionText;
                 }
             }
         }
@@ -91,7 +91,7 @@ namespace DradeVik.Popups
                 DataRow row = _TerritorySpecialInstructionTable.DefaultView[e.ListSourceRowIndex].Row;
 
                 if (e.IsGetData)
-                    e.Value = Convert.ToBoolean(Convert.ToInt32(row["Include"]) == 1);
+                    e.Value = Convert.ToInt32(row["Include"]) == 1;
 
                 if (e.IsSetData)
                     if (Convert.ToBoolean(e.Value))
@@ -118,7 +118,7 @@ namespace DradeVik.Popups
                     hasChanges = true;
                 }
 
-                if (chkCustom.Checked != _OriginalAddCustomInstruction || mmoCustomInstruction.Text != _OriginaCustomInstructionText)
+                if (chkCustom.Checked != _OriginalAddCustomInstruction || mmoCustomInstruction.Text != _OriginalCustomInstructionText)
                 {
                     hasCustomAdded = true;
                 }

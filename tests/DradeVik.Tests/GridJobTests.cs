@@ -18,7 +18,7 @@ using Xunit;
 namespace DradeVik.Tests
 {
 	/// <summary>
-	/// The territory grid's jobs (J7 to J14) through the runsheet control's own handlers, on runsheets
+	/// The territory grid's jobs through the runsheet control's own handlers, on runsheets
 	/// of the tests' own in district 100 for a week no other test uses, so 1426 and the week of
 	/// 4 March keep their data.
 	/// </summary>

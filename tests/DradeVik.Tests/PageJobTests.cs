@@ -18,7 +18,7 @@ using Xunit;
 namespace DradeVik.Tests
 {
 	/// <summary>
-	/// J15-J23 and J26 through the runsheet window's own handlers against the service stand-in: comments,
+	/// The runsheet window's jobs through its own handlers against the service stand-in: comments,
 	/// special instructions, the page links, the Print menu, the Excel export, Carry Forward and the session.
 	/// Jobs that save work on a runsheet of their own (ServiceTests.SaveNew).
 	/// </summary>

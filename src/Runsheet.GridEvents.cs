@@ -30,12 +30,12 @@ namespace DradeVik
             if (!territory.IsEnabled) return;
 
             decimal DefaultTotal;
-            int AgentCount;
-            _RunsheetData.GetSystemAgentRateTotalByTerritory(territory.TerritoryId, out DefaultTotal, out AgentCount);
+            int TotalVolume;
+            _RunsheetData.GetSystemAgentRateTotalByTerritory(territory.TerritoryId, out DefaultTotal, out TotalVolume);
 
-            // The agent count is used only by the rate form; the default total is fetched but not
+            // The total volume is used only by the rate form; the default total is fetched but not
             // used here.
-            RateForm2.ShowEx(_RunsheetData, territory, AgentCount);
+            RateForm2.ShowEx(_RunsheetData, territory, TotalVolume);
 
             gvTerritories.RefreshRowCell(gvTerritories.FocusedRowHandle, colRateTotal);
 
